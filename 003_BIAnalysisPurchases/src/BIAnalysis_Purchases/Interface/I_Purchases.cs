@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+using BIAnalysisPurchases.Entity;
+
+namespace BIAnalysisPurchases.Interface
+{
+    public interface I_Purchases
+    {
+        #region Properties Region
+
+        List<ClE_Purchase> DataSourcePurchases { get; set; }
+
+        #endregion
+    }
+}
