@@ -1,6 +1,6 @@
 using System;
-using inSolutions;
-using inSolutions.Utilities;
+using elmeTia;
+using elmeTia.Utilities;
 using BiAnalysisWarehouseReceive.Interface;
 using BiAnalysisWarehouseReceive.Business;
 using BiAnalysisWarehouseReceive.Entity;

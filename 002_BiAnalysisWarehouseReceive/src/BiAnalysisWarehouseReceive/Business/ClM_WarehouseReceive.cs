@@ -2,7 +2,7 @@ using BiAnalysisWarehouseReceive.Entity;
 using BIAnalysisCommon.Entity;
 using BIAnalysisCommon.Parameters;
 using BIAnalysisCommon.Utilities;
-using inSolutions.Utilities;
+using elmeTia.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Data;

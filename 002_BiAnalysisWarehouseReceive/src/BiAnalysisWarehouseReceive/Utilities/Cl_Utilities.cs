@@ -1,8 +1,8 @@
 using System.Windows.Forms;
-using inSolutions;
-using inSolutions.Utilities;
-using inSolutions.Controls;
-using inSolutions.Subgroup;
+using elmeTia;
+using elmeTia.Utilities;
+using elmeTia.Controls;
+using elmeTia.Subgroup;
 using DevExpress.XtraEditors;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraPivotGrid;

@@ -13,13 +13,13 @@ namespace BIAnalysisPurchases.View
     using DevExpress.XtraEditors.DXErrorProvider;
     using DevExpress.XtraEditors.Repository;
     using DevExpress.XtraPivotGrid;
-    using inSolutions.Controls.FormManager.View;
-    using inSolutions.Controls.Loader.Utilities;
-    using inSolutions.Controls.PeriodEdit.View;
-    using inSolutions.Controls.Utilities;
-    using inSolutions.Subgroup;
-    using inSolutions.Subgroup.Entity;
-    using inSolutions.Utilities;
+    using elmeTia.Controls.FormManager.View;
+    using elmeTia.Controls.Loader.Utilities;
+    using elmeTia.Controls.PeriodEdit.View;
+    using elmeTia.Controls.Utilities;
+    using elmeTia.Subgroup;
+    using elmeTia.Subgroup.Entity;
+    using elmeTia.Utilities;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
@@ -305,7 +305,7 @@ namespace BIAnalysisPurchases.View
 
             epvError.ClearErrors();
 
-            if (this.frdatPeriod.PeriodType == DateTypes.Empty)
+            if (this.frdatPeriod.PeriodType == elmeTia.Controls.PeriodEdit.Entity.E_Period.Nothing)
             {
                 vrlResult = false;
 
@@ -529,7 +529,7 @@ namespace BIAnalysisPurchases.View
             this.epvError = new DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider(this.components);
             this.frmToolTip = new DevExpress.Utils.ToolTipController(this.components);
             this.labelControl3 = new DevExpress.XtraEditors.LabelControl();
-            this.frdatPeriod = new inSolutions.Controls.PeriodEdit.View.Cl_PeriodEdit();
+            this.frdatPeriod = new elmeTia.Controls.PeriodEdit.View.Cl_PeriodEdit();
             this.fieldProductSymbol1 = new DevExpress.XtraPivotGrid.PivotGridField();
             this.fieldProductName1 = new DevExpress.XtraPivotGrid.PivotGridField();
             this.fieldProductCategory1 = new DevExpress.XtraPivotGrid.PivotGridField();

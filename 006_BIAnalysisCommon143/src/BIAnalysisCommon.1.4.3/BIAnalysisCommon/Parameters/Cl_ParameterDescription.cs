@@ -17,5 +17,6 @@ namespace BIAnalysisCommon.Parameters
         public const string cnsPassword = "Wskazuje hasło";
         public const string cnsShowRelatedDocumentInfo = "Wskazuje czy ma być wyświetlany dokument powiązany";
         public const string cnsUseBasicUnitOfMeasure = "Wskazuje czy wydania magazynowe mają być wyświetlane w podstawowej jednostce miary";
+        public const string cnsUsePostWindowFiltering = "Wskazuje czy filtr pól pivota ma być stosowany dopiero po zamknięciu okna filtra";
     }
 }

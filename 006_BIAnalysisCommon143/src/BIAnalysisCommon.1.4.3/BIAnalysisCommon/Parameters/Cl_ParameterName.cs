@@ -17,5 +17,6 @@ namespace BIAnalysisCommon.Parameters
         public const string cnsPassword = "pa_cnsPassword";
         public const string cnsShowRelatedDocumentInfo = "pa_ShowRelatedDocumentInfo";
         public const string cnsUseBasicUnitOfMeasure = "pa_UseBasicUnitOfMeasure";
+        public const string cnsUsePostWindowFiltering = "pa_UsePostWindowFiltering";
     }
 }

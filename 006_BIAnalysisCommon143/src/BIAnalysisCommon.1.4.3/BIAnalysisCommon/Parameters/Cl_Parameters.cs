@@ -28,6 +28,7 @@ namespace BIAnalysisCommon.Parameters
             base.InitParam(Cl_ParameterName.cnsShowDeliverSymbol, false, E_DefaultValueType.Application, Cl_ParameterDescription.cnsShowDeliverSymbol);
             base.InitParam(Cl_ParameterName.cnsShowProductSymbol, false, E_DefaultValueType.Application, Cl_ParameterDescription.cnsShowProductSymbol);
             base.InitParam(Cl_ParameterName.cnsUseBasicUnitOfMeasure, false, E_DefaultValueType.Application, Cl_ParameterDescription.cnsUseBasicUnitOfMeasure);
+            base.InitParam(Cl_ParameterName.cnsUsePostWindowFiltering, false, E_DefaultValueType.Application, Cl_ParameterDescription.cnsUsePostWindowFiltering);
         }
     }
 }

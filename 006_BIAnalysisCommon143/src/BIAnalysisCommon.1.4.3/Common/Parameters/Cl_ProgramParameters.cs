@@ -115,5 +115,13 @@ namespace BIAnalysisCommon.Parameters
                 return Convert.ToBoolean(Cl_Common.Parameters[Cl_ParameterName.cnsUseBasicUnitOfMeasure]);
             }
         }
+
+        public static bool UsePostWindowFiltering
+        {
+            get
+            {
+                return Convert.ToBoolean(Cl_Common.Parameters[Cl_ParameterName.cnsUsePostWindowFiltering]);
+            }
+        }
     }
 }

@@ -1,0 +1,1 @@
+-- inDodatki - Analizy BI: analiza księgowa. W tym repozytorium żadna część nie korzysta z tego skryptu.

@@ -1,0 +1,1 @@
+-- inDodatki - Analizy BI: pozycje menu programu głównego. Menu tworzy program główny; w tym repozytorium żadna część nie korzysta z tego skryptu.

@@ -1,0 +1,1 @@
+-- inDodatki - Analizy BI: powiązania dokumentów (L2S). W tym repozytorium żadna część nie korzysta z tego skryptu.

@@ -1,0 +1,4 @@
+-- inDodatki - Analizy BI: magazyny dostępne dla użytkownika (parametr "tylko dostępne magazyny").
+DROP VIEW IF EXISTS vw_bia_UserWarehouses;
+CREATE VIEW vw_bia_UserWarehouses AS
+SELECT um_UzytkownikId AS UserId, um_MagazynId AS WarehouseId FROM pd_UzytkownikMagazyn;

@@ -1,0 +1,138 @@
+// Stand-in for the DevExpress grid and printing: a grid over its data source, and a print preview of a
+// control's picture.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraPrinting;
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public class BaseView : Component, ISupportInitialize
+    {
+        public GridControl GridControl { get; set; }
+        public string Name { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public enum GridMultiSelectMode { RowSelect, CellSelect }
+
+    public class GridOptionsSelection
+    {
+        public bool MultiSelect { get; set; }
+        public GridMultiSelectMode MultiSelectMode { get; set; }
+    }
+
+    public class GridView : BaseView
+    {
+        public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
+{
+    internal static class Cl_Namespace { }
+}
+
+namespace DevExpress.XtraGrid.Scrolling
+{
+    internal static class Cl_Namespace { }
+}
+
+namespace DevExpress.XtraGrid
+{
+    public class ViewCollection : List<BaseView>
+    {
+        public new void AddRange(IEnumerable<BaseView> vrpViews) { base.AddRange(vrpViews); }
+    }
+
+    public class GridControl : Control, ISupportInitialize, IPrintable
+    {
+        private readonly DataGridView vrcGrid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false };
+
+        public GridControl() { Controls.Add(vrcGrid); }
+
+        public BaseView MainView { get; set; }
+        public ViewCollection ViewCollection { get; } = new ViewCollection();
+
+        public object DataSource
+        {
+            get { return vrcGrid.DataSource; }
+            set { vrcGrid.DataSource = value; }
+        }
+
+        public void BeginInit() { }
+        public void EndInit() { }
+
+        public Image GetPrintImage()
+        {
+            var lclImage = new Bitmap(Math.Max(1, Width), Math.Max(1, Height));
+            DrawToBitmap(lclImage, new Rectangle(Point.Empty, lclImage.Size));
+            return lclImage;
+        }
+    }
+}
+
+namespace DevExpress.XtraPrinting
+{
+    /// <summary>A control that can be printed as its picture.</summary>
+    public interface IPrintable
+    {
+        Image GetPrintImage();
+    }
+
+    /// <summary>A document of one page drawing the picture of a printable control.</summary>
+    public class PrintingSystem
+    {
+        public PrintDocument Document { get; } = new PrintDocument();
+        public Image Picture { get; internal set; }
+
+        public PrintingSystem()
+        {
+            Document.PrintPage += (s, e) =>
+            {
+                if (Picture == null) return;
+                Rectangle lclBounds = e.MarginBounds;
+                float lclScale = Math.Min(1f, Math.Min((float)lclBounds.Width / Picture.Width, (float)lclBounds.Height / Picture.Height));
+                e.Graphics.DrawImage(Picture, lclBounds.X, lclBounds.Y, Picture.Width * lclScale, Picture.Height * lclScale);
+            };
+        }
+    }
+
+    public class PrintableComponentLink
+    {
+        public PrintableComponentLink(PrintingSystem vrpPrintingSystem) { PrintingSystem = vrpPrintingSystem; }
+        public PrintingSystem PrintingSystem { get; }
+        public IPrintable Component { get; set; }
+        public bool Landscape { get; set; }
+        public PaperKind PaperKind { get; set; }
+
+        public void CreateDocument()
+        {
+            PrintingSystem.Picture = Component.GetPrintImage();
+            PrintingSystem.Document.DefaultPageSettings.Landscape = Landscape;
+            PrintingSystem.Document.DefaultPageSettings.PaperSize = new PaperSize(PaperKind.ToString(), 827, 1169);
+        }
+    }
+}
+
+namespace DevExpress.XtraPrinting.Preview
+{
+    public class PrintPreviewRibbonFormEx : PrintPreviewDialog
+    {
+        private PrintingSystem vrcPrintingSystem;
+
+        public PrintingSystem PrintingSystem
+        {
+            get { return vrcPrintingSystem; }
+            set { vrcPrintingSystem = value; Document = value.Document; }
+        }
+    }
+}
