@@ -162,12 +162,12 @@ namespace BIAnalysisCommon.View
                     "elmeTia - ProductStockS.sql", "elmeTia - SalesOrdersS.sql"};
                 foreach (string scriptFile in scriptFiles)
                 {                    
-                    command.CommandText = DecryptFile(Path.GetDirectoryName(assembyLocation) + "\\" + scriptFile);                    
+                    command.CommandText = DecryptFile(Path.Combine(Path.GetDirectoryName(assembyLocation), scriptFile));                    
                     command.ExecuteNonQuery();
                 }
 
                 //scrypty dla klientow
-                var fileName = Path.GetDirectoryName(assembyLocation) + "\\" + "ClientS.sql";
+                var fileName = Path.Combine(Path.GetDirectoryName(assembyLocation), "ClientS.sql");
                 if (File.Exists(fileName))
                 {
                     var script = DecryptFile(fileName);
