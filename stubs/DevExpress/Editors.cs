@@ -467,7 +467,7 @@ namespace DevExpress.XtraTab
     {
         private readonly XtraTabControl vrcOwner;
         public XtraTabPageCollection(XtraTabControl vrpOwner) { vrcOwner = vrpOwner; }
-        public void Add(XtraTabPage vrpPage) { vrcOwner.TabPages.Add(vrpPage); }
+        public void Add(XtraTabPage vrpPage) { ((TabControl)vrcOwner).TabPages.Add(vrpPage); }
         public void AddRange(XtraTabPage[] vrpPages) { foreach (XtraTabPage lclPage in vrpPages) Add(lclPage); }
     }
 

@@ -262,6 +262,11 @@ namespace elmeTia.Controls.InfoIcon.View
         private readonly ToolTip vrcToolTip = new ToolTip();
         private string vrcInfoText;
 
+        public Cl_InfoIcon()
+        {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
+
         public string InfoTitle { get; set; }
 
         public string InfoText
@@ -442,7 +447,6 @@ namespace elmeTia.Controls.Administration.View
 
         protected virtual void Save()
         {
-            vrcBinder?.Save();
         }
 
         /// <summary>
@@ -453,6 +457,7 @@ namespace elmeTia.Controls.Administration.View
             Validation = CreateValidation();
             if ((Validation == null || Validation.Validate()) && OnSaving())
             {
+                vrcBinder?.Save();
                 Save();
                 DialogResult = DialogResult.OK;
                 Close();

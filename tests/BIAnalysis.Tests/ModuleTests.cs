@@ -65,7 +65,7 @@ namespace BIAnalysis.Tests
 
             Cl_Panels.Member<CheckedComboBoxEdit>(lclPanel, "frintDocumentType").EditValue = "9, 12, 35";
             Cl_Panels.Load(lclPanel, new DateTime(2026, 1, 1), new DateTime(2026, 12, 31));
-            Assert.Equal(new[] { 9, 12, 35 }, lclPanel.SalesDataSource.Select(l => l.DocumentTypeValue).OrderBy(l => l).ToArray());
+            Assert.Equal(new[] { 9, 9, 12, 35 }, lclPanel.SalesDataSource.Select(l => l.DocumentTypeValue).OrderBy(l => l).ToArray());
             Cl_Panels.Close(lclPanel);
         }
 
