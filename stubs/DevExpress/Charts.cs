@@ -221,11 +221,6 @@ namespace DevExpress.XtraCharts
                 e.Graphics.DrawString(lclArguments[a], Font, Brushes.Black, new RectangleF(10 + a * lclGroupWidth, lclBottom + 2, lclGroupWidth, 16));
         }
 
-        public Image GetPrintImage()
-        {
-            var lclImage = new Bitmap(Math.Max(1, Width), Math.Max(1, Height));
-            DrawToBitmap(lclImage, new Rectangle(Point.Empty, lclImage.Size));
-            return lclImage;
-        }
+        public Image GetPrintImage() { return PrintingSystem.CreatePicture(this); }
     }
 }

@@ -71,12 +71,7 @@ namespace DevExpress.XtraGrid
         public void BeginInit() { }
         public void EndInit() { }
 
-        public Image GetPrintImage()
-        {
-            var lclImage = new Bitmap(Math.Max(1, Width), Math.Max(1, Height));
-            DrawToBitmap(lclImage, new Rectangle(Point.Empty, lclImage.Size));
-            return lclImage;
-        }
+        public Image GetPrintImage() { return PrintingSystem.CreatePicture(this); }
     }
 }
 
@@ -93,6 +88,14 @@ namespace DevExpress.XtraPrinting
     {
         public PrintDocument Document { get; } = new PrintDocument();
         public Image Picture { get; internal set; }
+
+        /// <summary>The picture of a control as it is shown.</summary>
+        public static Image CreatePicture(Control vrpControl)
+        {
+            var lclImage = new Bitmap(Math.Max(1, vrpControl.Width), Math.Max(1, vrpControl.Height));
+            vrpControl.DrawToBitmap(lclImage, new Rectangle(Point.Empty, lclImage.Size));
+            return lclImage;
+        }
 
         public PrintingSystem()
         {

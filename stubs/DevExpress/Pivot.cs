@@ -357,12 +357,7 @@ namespace DevExpress.XtraPivotGrid
             return new PivotCell { DataField = vrpField, Value = lclValueArgs.Value, DisplayText = lclTextArgs.DisplayText };
         }
 
-        public Image GetPrintImage()
-        {
-            var lclImage = new Bitmap(Math.Max(1, Width), Math.Max(1, Height));
-            DrawToBitmap(lclImage, new Rectangle(Point.Empty, lclImage.Size));
-            return lclImage;
-        }
+        public Image GetPrintImage() { return PrintingSystem.CreatePicture(this); }
 
         private class KeyComparer : IEqualityComparer<object[]>, IComparer<object[]>
         {
