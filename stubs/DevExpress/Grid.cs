@@ -93,8 +93,25 @@ namespace DevExpress.XtraPrinting
         public static Image CreatePicture(Control vrpControl)
         {
             var lclImage = new Bitmap(Math.Max(1, vrpControl.Width), Math.Max(1, vrpControl.Height));
-            vrpControl.DrawToBitmap(lclImage, new Rectangle(Point.Empty, lclImage.Size));
+            using (Graphics lclGraphics = Graphics.FromImage(lclImage))
+                DrawControl(vrpControl, lclGraphics, Point.Empty);
             return lclImage;
+        }
+
+        /// <summary>Mono's DrawToBitmap leaves the child controls out, so each child is drawn at its place, the last one first.</summary>
+        private static void DrawControl(Control vrpControl, Graphics vrpGraphics, Point vrpLocation)
+        {
+            if (vrpControl.Width < 1 || vrpControl.Height < 1) return;
+            using (var lclPart = new Bitmap(vrpControl.Width, vrpControl.Height))
+            {
+                vrpControl.DrawToBitmap(lclPart, new Rectangle(Point.Empty, lclPart.Size));
+                vrpGraphics.DrawImageUnscaled(lclPart, vrpLocation);
+            }
+            for (int i = vrpControl.Controls.Count - 1; i >= 0; i--)
+            {
+                Control lclChild = vrpControl.Controls[i];
+                if (lclChild.Visible) DrawControl(lclChild, vrpGraphics, new Point(vrpLocation.X + lclChild.Left, vrpLocation.Y + lclChild.Top));
+            }
         }
 
         public PrintingSystem()
@@ -102,7 +119,7 @@ namespace DevExpress.XtraPrinting
             Document.PrintPage += (s, e) =>
             {
                 if (Picture == null) return;
-                Rectangle lclBounds = e.MarginBounds;
+                Rectangle lclBounds = Rectangle.Intersect(e.MarginBounds, Rectangle.Round(e.Graphics.VisibleClipBounds));
                 float lclScale = Math.Min(1f, Math.Min((float)lclBounds.Width / Picture.Width, (float)lclBounds.Height / Picture.Height));
                 e.Graphics.DrawImage(Picture, lclBounds.X, lclBounds.Y, Picture.Width * lclScale, Picture.Height * lclScale);
             };

@@ -54,12 +54,16 @@ namespace BIAnalysis.Tests
             var lclPanel = Cl_Panels.Open(new UC_Sales());
             var lclPivot = Cl_Panels.Member<PivotGridControl>(lclPanel, "pgcAnalysisPivot");
             Cl_Panels.Member<PivotGridField>(lclPanel, "field").Area = PivotArea.DataArea;
+            Cl_Panels.Member<PivotGridField>(lclPanel, "fieldGrossValue1").CellFormat.FormatString = "n0";
+            Cl_Panels.Member<PivotGridField>(lclPanel, "fieldProfit1").CellFormat.FormatString = string.Empty;
 
             Cl_Panels.Load(lclPanel, new DateTime(2026, 1, 1), new DateTime(2026, 12, 31));
 
             PivotCell[] lclCells = lclPivot.Cells.Where(l => l.RowText == "Budmax Sp. z o.o." && l.ColumnText == "Suma końcowa").ToArray();
             Assert.Equal(1240m.ToString("C2", new CultureInfo("pl-PL")), lclCells.Single(l => l.DataField.Caption == "Netto").DisplayText);
             Assert.Equal((410m / 1240m).ToString("p2"), lclCells.Single(l => l.DataField.Caption == "Marża").DisplayText);
+            Assert.Equal(1439.70m.ToString("n0"), lclCells.Single(l => l.DataField.Caption == "Brutto").DisplayText);
+            Assert.Equal(410m.ToString("n2"), lclCells.Single(l => l.DataField.Caption == "Zysk").DisplayText);
             Series lclMargin = Cl_Panels.Member<ChartControl>(lclPanel, "chcChart").Series.Single(l => l.Name == "2026 | Marża");
             Assert.Equal("{V:P2}", lclMargin.Label.TextPattern);
             Assert.Equal(2, lclMargin.Points.Count);
