@@ -25,7 +25,9 @@ namespace BIAnalysis.Tests
             Directory.CreateDirectory(SeedFolder);
             foreach (string lclSeed in Directory.GetFiles(Path.Combine(lclRoot, "stubs/SqlServer/seed")))
                 File.Copy(lclSeed, Path.Combine(SeedFolder, Path.GetFileName(lclSeed)));
-            File.WriteAllText(Path.Combine(SeedFolder, "Subiekt_Inna.sql"), File.ReadAllText(Path.Combine(SeedFolder, "Subiekt_Raporty.sql")).Replace("521-123-45-67", "999-999-99-99"));
+            string lclDemo = File.ReadAllText(Path.Combine(SeedFolder, "Subiekt_Demo.sql"));
+            File.WriteAllText(Path.Combine(SeedFolder, "Subiekt_Raporty.sql"), lclDemo);
+            File.WriteAllText(Path.Combine(SeedFolder, "Subiekt_Inna.sql"), lclDemo.Replace("521-123-45-67", "999-999-99-99"));
             var lclListener = new TcpListener(IPAddress.Loopback, 0);
             lclListener.Start();
             Port = ((IPEndPoint)lclListener.LocalEndpoint).Port;
