@@ -1,5 +1,5 @@
 -- inDodatki - Analizy BI: zestawienie zamówień od klientów (ZK 16), pozycja dokumentu w wierszu.
-CREATE PROCEDURE sp_bia_SalesOrders @DateFrom DATETIME, @DateTo DATETIME, @UserId INT AS
+CREATE OR ALTER PROCEDURE sp_bia_SalesOrders @DateFrom DATETIME, @DateTo DATETIME, @UserId INT AS
 SELECT v.dok_Id AS DocumentId, v.dok_NrPelny AS DocumentNumber, v.dok_DataWyst AS DocumentDate, v.dok_Status AS DocumentStatus,
  v.dok_Wystawil AS DocumentIssuer, v.kat_Nazwa AS DocumentCategory, v.de_name AS Department,
  v.kh_Symbol AS CustomerSymbol, v.adr_Nazwa AS CustomerName, v.adr_NIP AS CustomerNIP, v.adr_Miejscowosc AS CustomerCity, v.woj_Nazwa AS CustomerVoi,
@@ -11,6 +11,6 @@ SELECT v.dok_Id AS DocumentId, v.dok_NrPelny AS DocumentNumber, v.dok_DataWyst A
  v.ob_Ilosc AS PositionQuantity, v.ob_Jm AS PositionUnit, v.ob_CenaNetto AS PostionNetPrice, v.ob_CenaBrutto AS PostionGrossPrice, v.ob_Rabat AS PositionDiscount,
  v.VAT AS Vat, v.vat_Nazwa AS VatName, v.vat_Stawka AS VatRate, v.mag_Nazwa AS WarehouseName, v.ob_WartMag AS WarehouseValue, v.*
 FROM vw_bia_DocumentPositions v
-WHERE v.dok_Typ = 16 AND date(v.dok_DataWyst) BETWEEN date(@DateFrom) AND date(@DateTo)
+WHERE v.dok_Typ = 16 AND v.dok_DataWyst BETWEEN @DateFrom AND @DateTo
  AND (@UserId = 0 OR v.dok_MagId IN (SELECT WarehouseId FROM vw_bia_UserWarehouses WHERE UserId = @UserId))
 ORDER BY v.dok_DataWyst, v.ob_Id

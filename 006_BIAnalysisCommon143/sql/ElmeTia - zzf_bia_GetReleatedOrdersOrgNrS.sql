@@ -1,4 +1,3 @@
 -- inDodatki - Analizy BI: numer oryginalny zamówienia od klienta (ZK), z którego powstał dokument.
-DROP VIEW IF EXISTS zzf_bia_GetReleatedOrdersOrgNr;
-CREATE VIEW zzf_bia_GetReleatedOrdersOrgNr AS
+CREATE OR ALTER VIEW zzf_bia_GetReleatedOrdersOrgNr AS
 SELECT d.dok_Id AS dok_Id, z.dok_NrPelnyOryg AS Value FROM dok__Dokument d JOIN dok__Dokument z ON z.dok_Id = d.dok_DoDokId AND z.dok_Typ = 16;

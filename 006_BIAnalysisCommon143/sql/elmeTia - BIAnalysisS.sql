@@ -1,16 +1,15 @@
 -- inDodatki - Analizy BI: wspólny widok pozycji dokumentów dla procedur zestawień (towar, płatnik, odbiorca, podgrupy).
-DROP VIEW IF EXISTS vw_bia_DocumentPositions;
-CREATE VIEW vw_bia_DocumentPositions AS
+CREATE OR ALTER VIEW vw_bia_DocumentPositions AS
 SELECT d.dok_Id, d.dok_Typ, d.dok_NrPelny, d.dok_NrPelnyOryg AS dok_NrPelnyWlasny, d.dok_NrRoz, d.dok_Podtytul, d.dok_DataWyst, d.dok_Wystawil, d.dok_Status,
  d.dok_MagId, kat.kat_Nazwa, mag.mag_Nazwa, dep.dep_Name AS de_name,
  p.ob_Id, p.ob_Ilosc, p.ob_Jm, p.ob_IloscMag, p.ob_Rabat, p.ob_CenaNetto, p.ob_CenaBrutto, p.ob_WartNetto, p.ob_WartBrutto, p.ob_WartMag,
  p.ob_WartBrutto - p.ob_WartNetto AS VAT, vat.vat_Nazwa, vat.vat_Stawka,
  t.tw_Id, t.tw_Symbol, t.tw_Nazwa, t.tw_Opis, t.tw_DostSymbol, t.tw_JednMiary, grt.grt_Nazwa, pr.adr_Nazwa AS producer, prk.kh_Symbol AS producer_symbol, cat.cat_Name AS sg_name,
  kh.kh_Symbol, a.adr_Nazwa, a.adr_NIP, a.adr_Miejscowosc, woj.woj_Nazwa, pa.pa_Nazwa, reg.reg_Nazwa, grk.grk_Nazwa, bra.bra_Nazwa,
- uz.uz_Imie || ' ' || uz.uz_Nazwisko AS CustomerAttendant,
+ CONCAT(uz.uz_Imie, ' ', uz.uz_Nazwisko) AS CustomerAttendant,
  rkh.kh_Symbol AS rec_symbol, ra.adr_Nazwa AS rec_name, ra.adr_NIP AS rec_vatcode, ra.adr_Miejscowosc AS rec_city, rwoj.woj_Nazwa AS rec_voivodeship,
  rpa.pa_Nazwa AS rec_country, rreg.reg_Nazwa AS rec_region, rgrk.grk_Nazwa AS rec_category, rbra.bra_Nazwa AS rec_trade,
- ruz.uz_Imie || ' ' || ruz.uz_Nazwisko AS ReceiverAttendant,
+ CONCAT(ruz.uz_Imie, ' ', ruz.uz_Nazwisko) AS ReceiverAttendant,
  (SELECT psg_Name FROM tb_psg_ProductSubgroup WHERE psg_ObjectKind = 'P' AND psg_ObjectId = t.tw_Id AND psg_SubgroupId = 1) AS psn1,
  (SELECT psg_Name FROM tb_psg_ProductSubgroup WHERE psg_ObjectKind = 'P' AND psg_ObjectId = t.tw_Id AND psg_SubgroupId = 2) AS psn2,
  (SELECT psg_Name FROM tb_psg_ProductSubgroup WHERE psg_ObjectKind = 'P' AND psg_ObjectId = t.tw_Id AND psg_SubgroupId = 3) AS psn3,

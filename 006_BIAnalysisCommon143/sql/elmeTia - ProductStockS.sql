@@ -1,4 +1,3 @@
 -- inDodatki - Analizy BI: magazyny dostępne dla użytkownika (parametr "tylko dostępne magazyny").
-DROP VIEW IF EXISTS vw_bia_UserWarehouses;
-CREATE VIEW vw_bia_UserWarehouses AS
+CREATE OR ALTER VIEW vw_bia_UserWarehouses AS
 SELECT um_UzytkownikId AS UserId, um_MagazynId AS WarehouseId FROM pd_UzytkownikMagazyn;

@@ -72,6 +72,13 @@ namespace SqlServer
         }
     }
 
+    /// <summary>An error that SQL Server reports under its own number.</summary>
+    public class ServerError : Exception
+    {
+        public int Number { get; }
+        public ServerError(int number, string message) : base(message) { Number = number; }
+    }
+
     /// <summary>A result of a statement: columns with rows, or a count of changed rows.</summary>
     public class Result
     {
@@ -206,7 +213,7 @@ namespace SqlServer
             }
             catch (Exception ex)
             {
-                output.Error(50000, ex.Message);
+                output.Error((ex as ServerError)?.Number ?? 50000, ex.Message);
                 output.Done(0xFD, 0x02, 0);
                 return;
             }
@@ -257,7 +264,7 @@ namespace SqlServer
             }
             catch (Exception ex)
             {
-                output.Error(50000, ex.Message);
+                output.Error((ex as ServerError)?.Number ?? 50000, ex.Message);
                 output.Done(0xFE, 0x02, 0);
                 return;
             }
@@ -270,23 +277,26 @@ namespace SqlServer
             output.Done(0xFE, 0, 0);
         }
 
-        /// <summary>Runs a batch: SET options are ignored, CREATE PROCEDURE stores a procedure, the database list is
+        /// <summary>Runs a batch: SET options are ignored, CREATE PROCEDURE stores a procedure (error 2714 when it exists,
+        /// unless OR ALTER), CREATE OR ALTER VIEW drops the view first, the database list is
         /// made from every database's extended_properties, the rest goes to SQLite. GO lines split a batch.</summary>
         private List<Result> Run(string sql, Dictionary<string, object> parameters)
         {
             var results = new List<Result>();
             foreach (string part in Regex.Split(sql, @"^\s*GO\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
             {
-                string text = part.Trim();
-                var create = Regex.Match(text, @"^(?:\s*--[^\n]*\n)*\s*CREATE\s+(?:OR\s+ALTER\s+)?PROC(?:EDURE)?\s+(?:\[?dbo\]?\.)?\[?(\w+)\]?(.*?)\bAS\b(.*)$", RegexOptions.Singleline | RegexOptions.IgnoreCase);
+                string text = Regex.Replace(part.Trim(), @"\bCREATE\s+OR\s+ALTER\s+VIEW\s+([\w\[\].]+)", "DROP VIEW IF EXISTS $1; CREATE VIEW $1", RegexOptions.IgnoreCase);
+                var create = Regex.Match(text, @"^(?:\s*--[^\n]*\n)*\s*CREATE\s+(OR\s+ALTER\s+)?PROC(?:EDURE)?\s+(?:\[?dbo\]?\.)?\[?(\w+)\]?(.*?)\bAS\b(.*)$", RegexOptions.Singleline | RegexOptions.IgnoreCase);
                 if (create.Success)
                 {
-                    string declared = string.Join(",", Regex.Matches(create.Groups[2].Value, @"@\w+").Select(m => m.Value));
+                    if (!create.Groups[1].Success && Sqlite("SELECT 1 FROM __procedures WHERE name = @name", new Dictionary<string, object> { ["@name"] = create.Groups[2].Value })[0].Rows.Count > 0)
+                        throw new ServerError(2714, $"There is already an object named '{create.Groups[2].Value}' in the database.");
+                    string declared = string.Join(",", Regex.Matches(create.Groups[3].Value, @"@\w+").Select(m => m.Value));
                     using var command = db.CreateCommand();
                     command.CommandText = "INSERT OR REPLACE INTO __procedures VALUES ($n, $p, $b)";
-                    command.Parameters.AddWithValue("$n", create.Groups[1].Value);
+                    command.Parameters.AddWithValue("$n", create.Groups[2].Value);
                     command.Parameters.AddWithValue("$p", declared);
-                    command.Parameters.AddWithValue("$b", create.Groups[3].Value);
+                    command.Parameters.AddWithValue("$b", create.Groups[4].Value);
                     command.ExecuteNonQuery();
                     results.Add(new Result());
                 }
