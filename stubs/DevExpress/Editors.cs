@@ -295,10 +295,18 @@ namespace DevExpress.XtraEditors
         public event ButtonPressedEventHandler ButtonClick;
         public event CancelEventHandler QueryPopUp;
 
+        /// <summary>The chosen value; setting it binds the list anew first, as its data source may have changed.</summary>
         public object EditValue
         {
             get { return SelectedValue; }
-            set { SelectedValue = value; }
+            set
+            {
+                DataSource = null;
+                ValueMember = Properties.ValueMember;
+                DisplayMember = Properties.DisplayMember;
+                DataSource = Properties.DataSource;
+                SelectedValue = value;
+            }
         }
 
         protected override void OnCreateControl()
@@ -309,9 +317,6 @@ namespace DevExpress.XtraEditors
 
         protected virtual void OnLoaded()
         {
-            ValueMember = Properties.ValueMember;
-            DisplayMember = Properties.DisplayMember;
-            DataSource = Properties.DataSource;
         }
 
         protected override void OnDropDown(EventArgs e)

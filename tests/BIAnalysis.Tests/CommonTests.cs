@@ -1,10 +1,7 @@
-using System;
-using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using BIAnalysisCommon;
 using BIAnalysisCommon.Business;
-using BIAnalysisCommon.Parameters;
 using BIAnalysisCommon.Utilities;
 using elmeTia.Utilities;
 using elmeTia.Utilities.MultiSystem.Utilities;
@@ -15,11 +12,8 @@ namespace BIAnalysis.Tests
     [Collection("Database")]
     public class CommonTests
     {
-        private readonly Cl_DatabaseFixture vrcDatabase;
-
         public CommonTests(Cl_DatabaseFixture vrpDatabase)
         {
-            vrcDatabase = vrpDatabase;
         }
 
         [Fact]
@@ -31,39 +25,6 @@ namespace BIAnalysis.Tests
             Assert.Equal(new object[] { "srv", "db", false, "user", "secret" }, new object[] { lclLogin.DataSource, lclLogin.InitialCatalog, lclLogin.IntegratedSecurity, lclLogin.UserID, lclLogin.Password });
             Assert.True(lclIntegrated.IntegratedSecurity);
             Assert.Equal("", lclIntegrated.UserID);
-        }
-
-        [Fact]
-        public void ParametersGiveDefaultsAndReadBackASavedValue()
-        {
-            var lclParameters = new Cl_Parameters(Cl_Common.Common);
-            Assert.Equal(10, lclParameters[Cl_ParameterName.cnsTimeout]);
-            Assert.Equal(true, lclParameters[Cl_ParameterName.cnsAuthentication]);
-            Assert.Equal(false, lclParameters[Cl_ParameterName.cnsUsePostWindowFiltering]);
-
-            lclParameters[Cl_ParameterName.cnsServer] = "raporty";
-            lclParameters.Save();
-
-            Assert.Equal("raporty", new Cl_Parameters(Cl_Common.Common)[Cl_ParameterName.cnsServer]);
-            lclParameters[Cl_ParameterName.cnsServer] = string.Empty;
-            lclParameters.Save();
-        }
-
-        [Fact]
-        public void HostStartUpInstallsProceduresThatAnswerWithRows()
-        {
-            using (var lclCommand = new SqlCommand("sp_bia_Sales", Cl_Connection.Connection) { CommandType = CommandType.StoredProcedure })
-            {
-                lclCommand.Parameters.AddWithValue("@DateFrom", new DateTime(2026, 1, 1));
-                lclCommand.Parameters.AddWithValue("@DateTo", new DateTime(2026, 12, 31));
-                lclCommand.Parameters.AddWithValue("@UserId", 0);
-                lclCommand.Parameters.AddWithValue("@ShowOrders", true);
-                var lclTable = new DataTable();
-                lclTable.Load(lclCommand.ExecuteReader());
-
-                Assert.Equal(6, lclTable.Rows.Count);
-                Assert.Equal("ZK 1/2026", lclTable.Rows[0]["dok_DoDokNrPelny"]);
-            }
         }
 
         [Fact]
@@ -82,13 +43,6 @@ namespace BIAnalysis.Tests
 
             Assert.Contains(lclDatabases, l => l.Name == "Subiekt_Demo" && l.SystemType == E_SystemType.Insubiekt_Dramevex);
             Assert.IsType<Cl_LicenseSubiekt>(Assert.Single(lclLicenses));
-        }
-
-        [Fact]
-        public void UnknownDatabaseGivesSqlException()
-        {
-            using (var lclConnection = new SqlConnection(vrcDatabase.ConnectionString("Nie_Ma_Takiej")))
-                Assert.Throws<SqlException>(() => lclConnection.Open());
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using BIAnalysisCommon;
@@ -9,7 +10,9 @@ using BIAnalysisSalesOrders.View;
 using BiAnalysisWarehouseIssue.View;
 using BiAnalysisWarehouseReceive.View;
 using DevExpress.XtraEditors;
-using DevExpress.XtraPivotGrid;
+using DevExpress.XtraEditors.DXErrorProvider;
+using elmeTia.Controls.PeriodEdit.View;
+using elmeTia.Utilities;
 using Xunit;
 
 namespace BIAnalysis.Tests
@@ -26,12 +29,37 @@ namespace BIAnalysis.Tests
             return Cl_Panels.Member<BindingSource>(vrpPanel, vrpName);
         }
 
+        private static void Execute(string vrpSql)
+        {
+            using (var lclCommand = new SqlCommand(vrpSql, Cl_Connection.Connection))
+                lclCommand.ExecuteNonQuery();
+        }
+
+        /// <summary>
+        /// Presses the load button with the period unset while the database holds a document of the panel's kind
+        /// dated today (the dates that an unset period editor gives): nothing is loaded and the editor shows the error.
+        /// </summary>
+        private static void AssertAnUnsetPeriodIsRefused(Control vrpPanel, string vrpRows, int vrpDocumentType)
+        {
+            Execute($"INSERT INTO dok__Dokument VALUES (900, {vrpDocumentType}, 'X 900', '', '', '', '{DateTime.Today:yyyy-MM-dd}', 1, 1, 1, 'Anna Nowak', 1, 6, NULL); " +
+                "INSERT INTO dok_Pozycja VALUES (900, 900, 1, 1, 'szt', 1, 0, 10, 12.3, 10, 12.3, 5, 1)");
+            try
+            {
+                Cl_Panels.Load(vrpPanel, null, null);
+            }
+            finally
+            {
+                Execute("DELETE FROM dok_Pozycja WHERE ob_Id = 900; DELETE FROM dok__Dokument WHERE dok_Id = 900");
+            }
+            Assert.Equal(0, Rows(vrpPanel, vrpRows).Count);
+            Assert.Equal("Proszę podać poprawną datę.", Cl_Panels.Member<DXErrorProvider>(vrpPanel, "epvError").GetError(Cl_Panels.Member<Cl_PeriodEdit>(vrpPanel, "frdatPeriod")));
+        }
+
         [Fact]
         public void SalesLoadsThePeriodsPositionsAndRefusesAnUnsetPeriod()
         {
             var lclPanel = Cl_Panels.Open(new UC_Sales());
-            Cl_Panels.Load(lclPanel, null, null);
-            Assert.Equal(0, Rows(lclPanel, "bsSales").Count);
+            AssertAnUnsetPeriodIsRefused(lclPanel, "bsSales", 2);
 
             Cl_Panels.Load(lclPanel, new DateTime(2026, 1, 1), new DateTime(2026, 2, 28));
 
@@ -40,25 +68,10 @@ namespace BIAnalysis.Tests
         }
 
         [Fact]
-        public void SalesMarginCellIsProfitOverNetValue()
-        {
-            var lclPanel = Cl_Panels.Open(new UC_Sales());
-            var lclPivot = Cl_Panels.Member<PivotGridControl>(lclPanel, "pgcAnalysisPivot");
-            Cl_Panels.Member<PivotGridField>(lclPanel, "field").Area = PivotArea.DataArea;
-
-            Cl_Panels.Load(lclPanel, new DateTime(2026, 1, 1), new DateTime(2026, 12, 31));
-
-            PivotCell lclCell = lclPivot.Cells.Single(l => l.DataField.Caption == "Marża" && l.RowText == "Budmax Sp. z o.o." && l.ColumnText == "Suma końcowa");
-            Assert.Equal(410m / 1240m, (decimal)lclCell.Value);
-            Cl_Panels.Close(lclPanel);
-        }
-
-        [Fact]
         public void WarehouseReceiveKeepsOnlyTheCheckedDocumentTypes()
         {
             var lclPanel = Cl_Panels.Open(new UC_WarehouseReceive());
-            Cl_Panels.Load(lclPanel, null, null);
-            Assert.Equal(0, Rows(lclPanel, "bsWarehouseReceive").Count);
+            AssertAnUnsetPeriodIsRefused(lclPanel, "bsWarehouseReceive", 10);
 
             Cl_Panels.Load(lclPanel, new DateTime(2026, 1, 1), new DateTime(2026, 12, 31));
             Assert.Equal(new[] { 9, 9, 10, 10, 12, 35 }, lclPanel.SalesDataSource.Select(l => l.DocumentTypeValue).OrderBy(l => l).ToArray());
@@ -73,8 +86,7 @@ namespace BIAnalysis.Tests
         public void PurchasesLoadsThePeriodsPositionsAndRefusesAnUnsetPeriod()
         {
             var lclPanel = Cl_Panels.Open(new UC_Purchases());
-            Cl_Panels.Load(lclPanel, null, null);
-            Assert.Equal(0, Rows(lclPanel, "bsPurchases").Count);
+            AssertAnUnsetPeriodIsRefused(lclPanel, "bsPurchases", 1);
 
             Cl_Panels.Load(lclPanel, new DateTime(2026, 2, 1), new DateTime(2026, 12, 31));
 
@@ -86,8 +98,7 @@ namespace BIAnalysis.Tests
         public void WarehouseIssueShowsQuantitiesInTheBasicUnitWhenAsked()
         {
             var lclPanel = Cl_Panels.Open(new UC_WarehouseIssue());
-            Cl_Panels.Load(lclPanel, null, null);
-            Assert.Equal(0, Rows(lclPanel, "bsWarehouseIssue").Count);
+            AssertAnUnsetPeriodIsRefused(lclPanel, "bsWarehouseIssue", 11);
 
             Cl_Panels.Load(lclPanel, new DateTime(2026, 1, 1), new DateTime(2026, 1, 31));
             Assert.Contains(lclPanel.SalesDataSource, l => l.Measure == "worek" && l.Quantity == 20m);
@@ -110,8 +121,7 @@ namespace BIAnalysis.Tests
         public void SalesOrdersGiveEachRowItsStatusText()
         {
             var lclPanel = Cl_Panels.Open(new UC_SalesOrders());
-            Cl_Panels.Load(lclPanel, null, null);
-            Assert.Equal(0, Rows(lclPanel, "bsSalesOrders").Count);
+            AssertAnUnsetPeriodIsRefused(lclPanel, "bsSalesOrders", 16);
 
             Cl_Panels.Load(lclPanel, new DateTime(2026, 1, 1), new DateTime(2026, 12, 31));
 

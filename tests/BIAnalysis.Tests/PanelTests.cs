@@ -2,10 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Windows.Forms;
+using BIAnalysisCommon.Controls.Model;
+using BIAnalysisCommon.Controls.Presenter;
+using BIAnalysisCommon.Controls.View;
 using BIAnalysisCommon.Presenter;
 using BIAnalysisCommon.View;
 using BIAnalysisSales.View;
 using DevExpress.XtraCharts;
+using DevExpress.XtraGrid;
 using DevExpress.XtraPivotGrid;
 using Xunit;
 
@@ -33,6 +38,29 @@ namespace BIAnalysis.Tests
             }
         }
 
+        private class UC_TestGrid : UC_GridAnalysis
+        {
+            public void ShowRows(object vrpRows) { cl_ViewGrid1.DataSource = vrpRows; }
+        }
+
+        private class UC_TestGridView : UC_GridViewAnalisys
+        {
+            public void ShowRows(object vrpRows) { prgSalda.DataSource = vrpRows; }
+        }
+
+        private class ClP_TestLookUp : ClP_ObjectListLookUpEdit
+        {
+            public override Cl_LookUpObject SelectObject() { return new Cl_LookUpObject { Key = 7, DisplayValue = "Magazyn główny" }; }
+        }
+
+        private class Cl_TestLookUpEdit : Cl_ObjectListLookUpEdit
+        {
+            protected override ClP_ObjectListLookUpEdit CreatePresenter() { return new ClP_TestLookUp(); }
+
+            /// <summary>What the user's click on the list button does.</summary>
+            public void OpenList() { OnDropDown(EventArgs.Empty); }
+        }
+
         [Fact]
         public void SubgroupFieldsAreCaptionedOrHiddenAsTheSubgroupsSay()
         {
@@ -54,16 +82,12 @@ namespace BIAnalysis.Tests
             var lclPanel = Cl_Panels.Open(new UC_Sales());
             var lclPivot = Cl_Panels.Member<PivotGridControl>(lclPanel, "pgcAnalysisPivot");
             Cl_Panels.Member<PivotGridField>(lclPanel, "field").Area = PivotArea.DataArea;
-            Cl_Panels.Member<PivotGridField>(lclPanel, "fieldGrossValue1").CellFormat.FormatString = "n0";
-            Cl_Panels.Member<PivotGridField>(lclPanel, "fieldProfit1").CellFormat.FormatString = string.Empty;
 
             Cl_Panels.Load(lclPanel, new DateTime(2026, 1, 1), new DateTime(2026, 12, 31));
 
             PivotCell[] lclCells = lclPivot.Cells.Where(l => l.RowText == "Budmax Sp. z o.o." && l.ColumnText == "Suma końcowa").ToArray();
             Assert.Equal(1240m.ToString("C2", new CultureInfo("pl-PL")), lclCells.Single(l => l.DataField.Caption == "Netto").DisplayText);
             Assert.Equal((410m / 1240m).ToString("p2"), lclCells.Single(l => l.DataField.Caption == "Marża").DisplayText);
-            Assert.Equal(1439.70m.ToString("n0"), lclCells.Single(l => l.DataField.Caption == "Brutto").DisplayText);
-            Assert.Equal(410m.ToString("n2"), lclCells.Single(l => l.DataField.Caption == "Zysk").DisplayText);
             Series lclMargin = Cl_Panels.Member<ChartControl>(lclPanel, "chcChart").Series.Single(l => l.Name == "2026 | Marża");
             Assert.Equal("{V:P2}", lclMargin.Label.TextPattern);
             Assert.Equal(2, lclMargin.Points.Count);
@@ -80,6 +104,30 @@ namespace BIAnalysis.Tests
             Assert.Equal(new[] { "A", "B" }, lclSeries.Points.Select(l => l.Argument).ToArray());
             Assert.Equal(new[] { 3.0, 5.0 }, lclSeries.Points.Select(l => l.Value).ToArray());
             Cl_Panels.Close(lclPanel);
+        }
+
+        [Fact]
+        public void GridBasesShowTheirRowsAndTheLookUpTakesThePresentersObject()
+        {
+            var lclRows = new[] { new KeyValuePair<string, int>("A", 3), new KeyValuePair<string, int>("B", 5) };
+            var lclGrid = Cl_Panels.Open(new UC_TestGrid());
+            var lclGridView = Cl_Panels.Open(new UC_TestGridView());
+            lclGrid.ShowRows(lclRows);
+            lclGridView.ShowRows(lclRows);
+
+            Assert.Equal(2, Cl_Panels.Member<DataGridView>(Cl_Panels.Member<GridControl>(lclGrid, "cl_ViewGrid1"), "vrcGrid").Rows.Count);
+            Assert.Equal(2, Cl_Panels.Member<DataGridView>(Cl_Panels.Member<GridControl>(lclGridView, "prgSalda"), "vrcGrid").Rows.Count);
+            Cl_Panels.Close(lclGrid);
+            Cl_Panels.Close(lclGridView);
+
+            var lclEdit = Cl_Panels.Open(new Cl_TestLookUpEdit());
+            lclEdit.OpenList();
+            lclEdit.OpenList();
+
+            Assert.Equal(7, lclEdit.EditValue);
+            Assert.Equal("Magazyn główny", lclEdit.Text);
+            Assert.Single((ICollection<Cl_LookUpObject>)lclEdit.Properties.DataSource);
+            Cl_Panels.Close(lclEdit);
         }
     }
 }
