@@ -149,24 +149,57 @@ namespace elmeTia.Controls.PeriodEdit.Entity
 namespace elmeTia.Controls.PeriodEdit.View
 {
     /// <summary>
-    /// Wybór okresu: rodzaj okresu i daty od-do z niego wynikające (zakres podaje użytkownik).
+    /// Wybór okresu: rodzaj okresu i daty od-do z niego wynikające. Lista rodzajów wypełnia pole; wybranie
+    /// "Zakres dat" otwiera okno z datami "Od" i "Do", a lista pokazuje wtedy wybrany zakres.
     /// </summary>
     public class Cl_PeriodEdit : UserControl
     {
-        private static readonly string[] vrcNames = { "<Wybierz okres>", "Dzień", "Tydzień", "Miesiąc", "Kwartał", "Rok", "Zakres dat" };
-        private readonly ComboBox vrcType = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Dock = DockStyle.Left, Width = 110 };
-        private readonly DateTimePicker vrcFrom = new DateTimePicker { Format = DateTimePickerFormat.Short, Dock = DockStyle.Left, Width = 95 };
-        private readonly DateTimePicker vrcTo = new DateTimePicker { Format = DateTimePickerFormat.Short, Dock = DockStyle.Left, Width = 95 };
+        private const string cnsRangeName = "Zakres dat";
+        private static readonly string[] vrcNames = { "<Wybierz okres>", "Dzień", "Tydzień", "Miesiąc", "Kwartał", "Rok", cnsRangeName };
+        private readonly ComboBox vrcType = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Dock = DockStyle.Fill };
+        private DateTime vrcDateFrom = DateTime.Today;
+        private DateTime vrcDateTo = DateTime.Today;
 
         public Cl_PeriodEdit()
         {
             vrcType.Items.AddRange(vrcNames);
             vrcType.SelectedIndex = 0;
-            vrcType.SelectedIndexChanged += (s, e) => vrcFrom.Visible = vrcTo.Visible = PeriodType == E_Period.Range;
-            vrcFrom.Visible = vrcTo.Visible = false;
-            Controls.Add(vrcTo);
-            Controls.Add(vrcFrom);
+            vrcType.SelectedIndexChanged += (s, e) => ShowRange();
+            vrcType.SelectionChangeCommitted += (s, e) => { if (PeriodType == E_Period.Range) PickRange(); };
             Controls.Add(vrcType);
+        }
+
+        /// <summary>
+        /// Okno z datami zakresu; OK przyjmuje obie daty.
+        /// </summary>
+        private void PickRange()
+        {
+            using (var lclForm = new Form { Text = cnsRangeName, FormBorderStyle = FormBorderStyle.FixedDialog, StartPosition = FormStartPosition.CenterParent, MinimizeBox = false, MaximizeBox = false, ShowInTaskbar = false, ClientSize = new Size(200, 100) })
+            {
+                // Mono's drop-down calendar draws no days: each part of the date is set with the up/down arrows
+                Func<DateTime, int, DateTimePicker> lclPicker = (vrpValue, vrpTop) => new DateTimePicker { Format = DateTimePickerFormat.Custom,
+                    CustomFormat = "yyyy-MM-dd", ShowUpDown = true, Value = vrpValue, Location = new Point(40, vrpTop), Width = 150 };
+                DateTimePicker lclFrom = lclPicker(vrcDateFrom, 10), lclTo = lclPicker(vrcDateTo, 38);
+                var lclOk = new Button { Text = "OK", DialogResult = DialogResult.OK, Location = new Point(115, 68) };
+                lclForm.Controls.AddRange(new Control[] { new Label { Text = "Od", Location = new Point(10, 14), AutoSize = true }, lclFrom,
+                    new Label { Text = "Do", Location = new Point(10, 42), AutoSize = true }, lclTo, lclOk });
+                lclForm.AcceptButton = lclOk;
+                if (lclForm.ShowDialog(this) == DialogResult.OK)
+                {
+                    SelectedDateFrom = lclFrom.Value;
+                    SelectedDateTo = lclTo.Value;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Pozycja zakresu na liście: wybrane daty, gdy zakres jest wybrany.
+        /// </summary>
+        private void ShowRange()
+        {
+            string lclText = PeriodType == E_Period.Range ? $"{vrcDateFrom:yyyy-MM-dd} - {vrcDateTo:yyyy-MM-dd}" : cnsRangeName;
+            if (!Equals(vrcType.Items[(int)E_Period.Range], lclText))
+                vrcType.Items[(int)E_Period.Range] = lclText;
         }
 
         public RepositoryItemButtonEdit Properties { get; } = new RepositoryItemButtonEdit();
@@ -180,14 +213,14 @@ namespace elmeTia.Controls.PeriodEdit.View
 
         public DateTime SelectedDateFrom
         {
-            get { return vrcFrom.Value.Date; }
-            set { vrcFrom.Value = value; }
+            get { return vrcDateFrom; }
+            set { vrcDateFrom = value.Date; ShowRange(); }
         }
 
         public DateTime SelectedDateTo
         {
-            get { return vrcTo.Value.Date; }
-            set { vrcTo.Value = value; }
+            get { return vrcDateTo; }
+            set { vrcDateTo = value.Date; ShowRange(); }
         }
 
         public DateTime PeriodFrom
