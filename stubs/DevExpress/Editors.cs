@@ -543,7 +543,8 @@ namespace DevExpress.XtraBars
 
     public class BarSubItem : BarItem
     {
-        public BarSubItem() : base(new ToolStripDropDownButton()) { LinksPersistInfo = new LinkPersistInfoCollection(((ToolStripDropDownButton)StripItem).DropDownItems); }
+        // no caption tooltip: it was drawn over the drop-down's first item
+        public BarSubItem() : base(new ToolStripDropDownButton { AutoToolTip = false }) { LinksPersistInfo = new LinkPersistInfoCollection(((ToolStripDropDownButton)StripItem).DropDownItems); }
         public LinkPersistInfoCollection LinksPersistInfo { get; }
     }
 

@@ -1,6 +1,6 @@
 // Stand-in for the DevExpress pivot grid: a plain pivot. It groups the rows of its data source by the visible
 // row-area and column-area fields, sums each visible data-area field, raises the cell events and shows the
-// result in a grid.
+// result in a grid. Its context menu puts a field into another area.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -236,10 +236,49 @@ namespace DevExpress.XtraPivotGrid
         private object vrcDataSource;
         private int vrcUpdateLevel;
 
+        private static readonly Tuple<PivotArea, string>[] vrcAreaNames =
+        {
+            Tuple.Create(PivotArea.RowArea, "Wiersze"), Tuple.Create(PivotArea.ColumnArea, "Kolumny"),
+            Tuple.Create(PivotArea.DataArea, "Dane"), Tuple.Create(PivotArea.FilterArea, "Filtr")
+        };
+
         public PivotGridControl()
         {
             Fields = new PivotGridFieldCollection(this);
             Controls.Add(vrcGrid);
+            vrcGrid.ContextMenuStrip = new ContextMenuStrip();
+            vrcGrid.ContextMenuStrip.Opening += (s, e) => FillFieldMenu(vrcGrid.ContextMenuStrip.Items);
+        }
+
+        /// <summary>The context menu: each field that the field list shows, by caption, with the areas it can be put into.
+        /// A long list is cut into parts of 15 (Mono's menus do not scroll), each under "first … last".</summary>
+        private void FillFieldMenu(ToolStripItemCollection vrpItems)
+        {
+            const int cnsPartLength = 15;
+            vrpItems.Clear();
+            List<PivotGridField> lclFields = Fields.Where(l => l.Visible && l.Options.ShowInCustomizationForm).ToList();
+            for (int i = 0; i < lclFields.Count; i += cnsPartLength)
+            {
+                List<PivotGridField> lclPart = lclFields.Skip(i).Take(cnsPartLength).ToList();
+                ToolStripItemCollection lclItems = lclFields.Count <= cnsPartLength ? vrpItems
+                    : ((ToolStripMenuItem)vrpItems.Add(lclPart[0].Caption + " … " + lclPart.Last().Caption)).DropDownItems;
+                foreach (PivotGridField lclField in lclPart)
+                {
+                    var lclItem = new ToolStripMenuItem(lclField.Caption);
+                    foreach (Tuple<PivotArea, string> lclArea in vrcAreaNames)
+                        lclItem.DropDownItems.Add(new ToolStripMenuItem(lclArea.Item2, null, (s, e) => MoveField(lclField, lclArea.Item1)) { Checked = lclField.Area == lclArea.Item1 });
+                    lclItems.Add(lclItem);
+                }
+            }
+        }
+
+        /// <summary>Puts the field last in the area and refreshes the pivot once.</summary>
+        private void MoveField(PivotGridField vrpField, PivotArea vrpArea)
+        {
+            BeginUpdate();
+            vrpField.AreaIndex = Fields.Where(l => l != vrpField && l.Area == vrpArea).Select(l => l.AreaIndex + 1).DefaultIfEmpty(0).Max();
+            vrpField.Area = vrpArea;
+            EndUpdate();
         }
 
         public PivotGridFieldCollection Fields { get; }
