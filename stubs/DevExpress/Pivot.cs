@@ -236,10 +236,10 @@ namespace DevExpress.XtraPivotGrid
         private object vrcDataSource;
         private int vrcUpdateLevel;
 
-        private static readonly Tuple<PivotArea, string>[] vrcAreaNames =
+        private static readonly Tuple<PivotArea, string, PivotGridAllowedAreas>[] vrcAreaNames =
         {
-            Tuple.Create(PivotArea.RowArea, "Wiersze"), Tuple.Create(PivotArea.ColumnArea, "Kolumny"),
-            Tuple.Create(PivotArea.DataArea, "Dane"), Tuple.Create(PivotArea.FilterArea, "Filtr")
+            Tuple.Create(PivotArea.RowArea, "Wiersze", PivotGridAllowedAreas.RowArea), Tuple.Create(PivotArea.ColumnArea, "Kolumny", PivotGridAllowedAreas.ColumnArea),
+            Tuple.Create(PivotArea.DataArea, "Dane", PivotGridAllowedAreas.DataArea), Tuple.Create(PivotArea.FilterArea, "Filtr", PivotGridAllowedAreas.FilterArea)
         };
 
         public PivotGridControl()
@@ -250,7 +250,7 @@ namespace DevExpress.XtraPivotGrid
             vrcGrid.ContextMenuStrip.Opening += (s, e) => FillFieldMenu(vrcGrid.ContextMenuStrip.Items);
         }
 
-        /// <summary>The context menu: each field that the field list shows, by caption, with the areas it can be put into.
+        /// <summary>The context menu: each field that the field list shows, by caption, with the areas it can be put into (its AllowedAreas).
         /// A long list is cut into parts of 15 (Mono's menus do not scroll), each under "first … last".</summary>
         private void FillFieldMenu(ToolStripItemCollection vrpItems)
         {
@@ -265,7 +265,7 @@ namespace DevExpress.XtraPivotGrid
                 foreach (PivotGridField lclField in lclPart)
                 {
                     var lclItem = new ToolStripMenuItem(lclField.Caption);
-                    foreach (Tuple<PivotArea, string> lclArea in vrcAreaNames)
+                    foreach (Tuple<PivotArea, string, PivotGridAllowedAreas> lclArea in vrcAreaNames.Where(l => lclField.AllowedAreas == PivotGridAllowedAreas.All || lclField.AllowedAreas.HasFlag(l.Item3)))
                         lclItem.DropDownItems.Add(new ToolStripMenuItem(lclArea.Item2, null, (s, e) => MoveField(lclField, lclArea.Item1)) { Checked = lclField.Area == lclArea.Item1 });
                     lclItems.Add(lclItem);
                 }

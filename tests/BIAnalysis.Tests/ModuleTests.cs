@@ -1,6 +1,9 @@
 using System;
 using System.Data.SqlClient;
+using System.Drawing;
 using System.Linq;
+using System.Net.NetworkInformation;
+using System.Reflection;
 using System.Windows.Forms;
 using BIAnalysisCommon;
 using BIAnalysisCommon.Parameters;
@@ -11,6 +14,7 @@ using BiAnalysisWarehouseIssue.View;
 using BiAnalysisWarehouseReceive.View;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
+using DevExpress.XtraPivotGrid;
 using elmeTia.Controls.PeriodEdit.View;
 using elmeTia.Utilities;
 using Xunit;
@@ -20,8 +24,12 @@ namespace BIAnalysis.Tests
     [Collection("Database")]
     public class ModuleTests
     {
+        private const string cnsTotal = "Suma końcowa";
+        private readonly Cl_DatabaseFixture vrcDatabase;
+
         public ModuleTests(Cl_DatabaseFixture vrpDatabase)
         {
+            vrcDatabase = vrpDatabase;
         }
 
         private static BindingSource Rows(Control vrpPanel, string vrpName)
@@ -55,6 +63,102 @@ namespace BIAnalysis.Tests
             Assert.Equal("Proszę podać poprawną datę.", Cl_Panels.Member<DXErrorProvider>(vrpPanel, "epvError").GetError(Cl_Panels.Member<Cl_PeriodEdit>(vrpPanel, "frdatPeriod")));
         }
 
+        private static PivotCell Cell(Control vrpPanel, string vrpField, string vrpRow)
+        {
+            var lclField = Cl_Panels.Member<PivotGridField>(vrpPanel, vrpField);
+            return Cl_Panels.Member<PivotGridControl>(vrpPanel, "pgcAnalysisPivot").Cells.Single(l => l.DataField == lclField && l.RowText == vrpRow && l.ColumnText == cnsTotal);
+        }
+
+        /// <summary>
+        /// Puts a field into an area through the pivot's context menu, as the user does.
+        /// </summary>
+        private static void MoveField(Control vrpPanel, string vrpCaption, string vrpArea)
+        {
+            var lclPivot = Cl_Panels.Member<PivotGridControl>(vrpPanel, "pgcAnalysisPivot");
+            ContextMenuStrip lclMenu = lclPivot.Controls.OfType<DataGridView>().Single().ContextMenuStrip;
+            lclMenu.Show(lclPivot, Point.Empty);
+            ToolStripMenuItem lclField = lclMenu.Items.OfType<ToolStripMenuItem>().SelectMany(l => l.DropDownItems.OfType<ToolStripMenuItem>()).Single(l => l.Text == vrpCaption);
+            lclMenu.Close();
+            lclField.DropDownItems.OfType<ToolStripMenuItem>().Single(l => l.Text == vrpArea).PerformClick();
+        }
+
+        /// <summary>
+        /// Loads the discount of one product that stands twice on each of two documents of the kind, dated 2025-06-02.
+        /// </summary>
+        private static decimal DiscountOfOneProductOnTwoDocuments(Control vrpPanel, int vrpDocumentType)
+        {
+            Execute($"INSERT INTO dok__Dokument VALUES (901, {vrpDocumentType}, 'X 901', '', '', '', '2025-06-02', 1, 1, 1, 'Anna Nowak', 1, 6, NULL), " +
+                $"(902, {vrpDocumentType}, 'X 902', '', '', '', '2025-06-02', 1, 1, 1, 'Anna Nowak', 1, 6, NULL); " +
+                "INSERT INTO dok_Pozycja VALUES (901, 901, 1, 1, 'szt', 1, 10, 10, 12.3, 10, 12.3, 5, 1), (902, 901, 1, 1, 'szt', 1, 20, 10, 12.3, 10, 12.3, 5, 1), " +
+                "(903, 902, 1, 1, 'szt', 1, 30, 10, 12.3, 10, 12.3, 5, 1), (904, 902, 1, 3, 'szt', 3, 50, 10, 12.3, 30, 36.9, 15, 1)");
+            try
+            {
+                Cl_Panels.Member<PivotGridField>(vrpPanel, "fieldDiscount").Area = PivotArea.DataArea;
+                Cl_Panels.Load(vrpPanel, new DateTime(2025, 6, 1), new DateTime(2025, 6, 30));
+            }
+            finally
+            {
+                Execute("DELETE FROM dok_Pozycja WHERE ob_Id BETWEEN 901 AND 904; DELETE FROM dok__Dokument WHERE dok_Id IN (901, 902)");
+            }
+            return (decimal)Cell(vrpPanel, "fieldDiscount", cnsTotal).Value;
+        }
+
+        /// <summary>
+        /// The local ports of this process's connections to the stand-in.
+        /// </summary>
+        private int[] ConnectionPorts()
+        {
+            return IPGlobalProperties.GetIPGlobalProperties().GetActiveTcpConnections()
+                .Where(l => l.RemoteEndPoint.Port == vrcDatabase.Port && l.State == TcpState.Established).Select(l => l.LocalEndPoint.Port).ToArray();
+        }
+
+        /// <summary>
+        /// Sets the report server's parameters to a database of the stand-in (SQL login), or back to none.
+        /// </summary>
+        private void UseReportDatabase(string vrpDatabase)
+        {
+            bool lclUsed = vrpDatabase != string.Empty;
+            Cl_Common.Parameters[Cl_ParameterName.cnsUseDifferentServer] = lclUsed;
+            Cl_Common.Parameters[Cl_ParameterName.cnsServer] = lclUsed ? "127.0.0.1," + vrcDatabase.Port : string.Empty;
+            Cl_Common.Parameters[Cl_ParameterName.cnsDatabase] = vrpDatabase;
+            Cl_Common.Parameters[Cl_ParameterName.cnsAuthentication] = !lclUsed;
+            Cl_Common.Parameters[Cl_ParameterName.cnsUser] = lclUsed ? "sa" : string.Empty;
+            Cl_Common.Parameters[Cl_ParameterName.cnsPassword] = lclUsed ? "demo" : string.Empty;
+        }
+
+        /// <summary>
+        /// Loads from a report server. From a database without the procedures the load fails and the pivot shows the emptied
+        /// rows; from the host's own database it shows the rows again. Two loads of the presenter on a cleared pool open
+        /// one connection: the second takes the pooled connection of the first.
+        /// </summary>
+        private void AssertTheReportServerIsLoadedFromAndReleased(Control vrpPanel)
+        {
+            var lclPivot = Cl_Panels.Member<PivotGridControl>(vrpPanel, "pgcAnalysisPivot");
+            object lclPresenter = Cl_Panels.Member<object>(vrpPanel, "vrcPresenter");
+            MethodInfo lclLoad = lclPresenter.GetType().GetMethods().Single(l => l.Name.StartsWith("Load"));
+            object[] lclPeriod = { new DateTime(2026, 1, 1), new DateTime(2026, 12, 31) };
+            try
+            {
+                UseReportDatabase("Subiekt_Inna");
+                Cl_Panels.Load(vrpPanel, new DateTime(2026, 1, 1), new DateTime(2026, 12, 31));
+                Assert.DoesNotContain(lclPivot.Cells, l => !l.IsTotal);
+
+                UseReportDatabase("Subiekt_Demo");
+                Cl_Panels.Load(vrpPanel, new DateTime(2026, 1, 1), new DateTime(2026, 12, 31));
+                Assert.Contains(lclPivot.Cells, l => !l.IsTotal);
+
+                SqlConnection.ClearAllPools();
+                int[] lclPorts = ConnectionPorts();
+                lclLoad.Invoke(lclPresenter, lclPeriod);
+                lclLoad.Invoke(lclPresenter, lclPeriod);
+                Assert.Single(ConnectionPorts().Except(lclPorts));
+            }
+            finally
+            {
+                UseReportDatabase(string.Empty);
+            }
+        }
+
         [Fact]
         public void SalesLoadsThePeriodsPositionsAndRefusesAnUnsetPeriod()
         {
@@ -64,6 +168,12 @@ namespace BIAnalysis.Tests
             Cl_Panels.Load(lclPanel, new DateTime(2026, 1, 1), new DateTime(2026, 2, 28));
 
             Assert.Equal(new[] { "FS 1/2026", "FS 1/2026", "FS 2/2026" }, lclPanel.SalesDataSource.Select(l => l.DocumentNumber).ToArray());
+
+            MoveField(lclPanel, "Wartość stawki VAT", "Dane");
+            Assert.Equal("Różne stawki", Cell(lclPanel, "fieldVatValue1", cnsTotal).Value);
+            // quantity-weighted on each document: (10 + 20) / 2 and (30 + 3 * 50) / 4, then their average
+            Assert.Equal(30m, DiscountOfOneProductOnTwoDocuments(lclPanel, 2));
+            AssertTheReportServerIsLoadedFromAndReleased(lclPanel);
             Cl_Panels.Close(lclPanel);
         }
 
@@ -79,6 +189,7 @@ namespace BIAnalysis.Tests
             Cl_Panels.Member<CheckedComboBoxEdit>(lclPanel, "frintDocumentType").EditValue = "9, 12, 35";
             Cl_Panels.Load(lclPanel, new DateTime(2026, 1, 1), new DateTime(2026, 12, 31));
             Assert.Equal(new[] { 9, 9, 12, 35 }, lclPanel.SalesDataSource.Select(l => l.DocumentTypeValue).OrderBy(l => l).ToArray());
+            AssertTheReportServerIsLoadedFromAndReleased(lclPanel);
             Cl_Panels.Close(lclPanel);
         }
 
@@ -91,6 +202,10 @@ namespace BIAnalysis.Tests
             Cl_Panels.Load(lclPanel, new DateTime(2026, 2, 1), new DateTime(2026, 12, 31));
 
             Assert.Equal(new[] { 1600m, 1440m }, lclPanel.DataSourcePurchases.Select(l => l.NetValue).ToArray());
+
+            // on each document the discounts' sum over the quantities': 30 / 2 and 80 / 4, then their average
+            Assert.Equal(17.5m, DiscountOfOneProductOnTwoDocuments(lclPanel, 1));
+            AssertTheReportServerIsLoadedFromAndReleased(lclPanel);
             Cl_Panels.Close(lclPanel);
         }
 
@@ -114,6 +229,7 @@ namespace BIAnalysis.Tests
             }
             Assert.Contains(lclPanel.SalesDataSource, l => l.Measure == "kg" && l.Quantity == 500m);
             Assert.Equal(2, lclPanel.SalesDataSource.Count);
+            AssertTheReportServerIsLoadedFromAndReleased(lclPanel);
             Cl_Panels.Close(lclPanel);
         }
 
@@ -127,6 +243,11 @@ namespace BIAnalysis.Tests
 
             Assert.Equal(new[] { "Zamówienie zrealizowane", "Zamówienie zrealizowane", "Zamówienie nie zrealizowane", "Zamówienie nie zrealizowane z rezerwacją", "Unieważniony" },
                 lclPanel.SalesOrdersDataSource.Select(l => l.DocumentStatusName).ToArray());
+
+            MoveField(lclPanel, "Wartość stawki VAT", "Dane");
+            Assert.Equal("Różne stawki", Cell(lclPanel, "fieldVatRate", "Budmax Sp. z o.o.").Value);
+            Assert.Equal(23m, Cell(lclPanel, "fieldVatRate", "Jan Kowalski Handel").Value);
+            AssertTheReportServerIsLoadedFromAndReleased(lclPanel);
             Cl_Panels.Close(lclPanel);
         }
     }

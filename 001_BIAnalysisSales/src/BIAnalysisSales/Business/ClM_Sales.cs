@@ -28,7 +28,8 @@ namespace BIAnalysisSales.Business
         {
             if(Cl_ProgramParameters.UseDifferentServer)
             {
-                return sp_bia_Sales(new Cl_ConnectionCreator().GetNewOpenedConnection(), vrpDateFrom, vrpDateTo, vrpUseSubgroupDescription, vrpUserId, vrpShowRelatedInfo);
+                using (SqlConnection objNewConnection = new Cl_ConnectionCreator().GetNewOpenedConnection())
+                    return sp_bia_Sales(objNewConnection, vrpDateFrom, vrpDateTo, vrpUseSubgroupDescription, vrpUserId, vrpShowRelatedInfo);
             }
             else
             {

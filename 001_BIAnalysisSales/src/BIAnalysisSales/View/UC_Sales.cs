@@ -395,6 +395,7 @@ namespace BIAnalysisSales.View
 			{
 				groupingFieldsRowsCol.AllowedAreas = (PivotGridAllowedAreas.RowArea | PivotGridAllowedAreas.ColumnArea | PivotGridAllowedAreas.FilterArea);
 			}
+			fieldVatValue1.AllowedAreas |= PivotGridAllowedAreas.DataArea;
 		}
 
 		private void LoadSalesData()
@@ -408,8 +409,14 @@ namespace BIAnalysisSales.View
 						LoadSales();
 					});
 					pgcAnalysisPivot.BeginUpdate();
-					loader.Execute("Ładowanie danych zestawienia");
-					pgcAnalysisPivot.EndUpdate();
+					try
+					{
+						loader.Execute("Ładowanie danych zestawienia");
+					}
+					finally
+					{
+						pgcAnalysisPivot.EndUpdate();
+					}
 					UpdateSubgroups();
 					chcChart.PivotGridDataSourceOptions.MaxAllowedSeriesCount = 1000;
 				}
@@ -507,13 +514,13 @@ namespace BIAnalysisSales.View
 						ClE_Sale item = SalesDataSource[item2.ListSourceRowIndex];
 						sales.Add(item);
 					}
-					List<int> processedProducts = new List<int>();
+					List<(int, string)> processedProducts = new List<(int, string)>();
 					foreach (ClE_Sale item3 in sales)
 					{
 						ClE_Sale vrlRow = item3;
 						if (sales.Where((ClE_Sale x) => x.ProductId == vrlRow.ProductId && x.DocumentNumber == vrlRow.DocumentNumber).Count() > 1)
 						{
-							if (processedProducts.Contains(vrlRow.ProductId))
+							if (processedProducts.Contains((vrlRow.ProductId, vrlRow.DocumentNumber)))
 							{
 								continue;
 							}
@@ -533,7 +540,7 @@ namespace BIAnalysisSales.View
 							}
 							discountSum += averageDiscount;
 							discountCount++;
-							processedProducts.Add(vrlRow.ProductId);
+							processedProducts.Add((vrlRow.ProductId, vrlRow.DocumentNumber));
 						}
 						else
 						{

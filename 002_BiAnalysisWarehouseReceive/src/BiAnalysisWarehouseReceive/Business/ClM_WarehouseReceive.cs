@@ -18,8 +18,8 @@ namespace BiAnalysisWarehouseReceive.Business
         {
             if (Cl_ProgramParameters.UseDifferentServer)
             {
-                SqlConnection vlpConnection = new Cl_ConnectionCreator().GetNewOpenedConnection();
-                return LoadWarehouseReceive(vlpConnection, vrpDateFrom, vrpDateTo, vrpUseSubgroupDescription, vrpUserId);
+                using (SqlConnection vlpConnection = new Cl_ConnectionCreator().GetNewOpenedConnection())
+                    return LoadWarehouseReceive(vlpConnection, vrpDateFrom, vrpDateTo, vrpUseSubgroupDescription, vrpUserId);
             }
             else
             {

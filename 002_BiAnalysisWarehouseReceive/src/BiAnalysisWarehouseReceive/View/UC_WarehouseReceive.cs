@@ -232,9 +232,14 @@ namespace BiAnalysisWarehouseReceive.View
 
                     this.pgcAnalysisPivot.BeginUpdate();
 
-                    vrlLoader.Execute("Ładowanie danych zestawienia");
-
-                    this.pgcAnalysisPivot.EndUpdate();
+                    try
+                    {
+                        vrlLoader.Execute("Ładowanie danych zestawienia");
+                    }
+                    finally
+                    {
+                        this.pgcAnalysisPivot.EndUpdate();
+                    }
 
                     this.UpdateSubgroups();
 

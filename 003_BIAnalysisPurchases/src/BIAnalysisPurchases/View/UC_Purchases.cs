@@ -280,8 +280,14 @@ namespace BIAnalysisPurchases.View
                     });
 
                     this.pgcAnalysisPivot.BeginUpdate();
+                    try
+                    {
                         loader.Execute("Ładowanie danych zestawienia");
-                    this.pgcAnalysisPivot.EndUpdate();
+                    }
+                    finally
+                    {
+                        this.pgcAnalysisPivot.EndUpdate();
+                    }
                     this.UpdateSubgroups();
 
                     this.chcChart.PivotGridDataSourceOptions.MaxAllowedSeriesCount = 1000;
@@ -340,7 +346,7 @@ namespace BIAnalysisPurchases.View
                         vrcSelectedPurchases.Add(vrlRow);
                     }
 
-                    var vrahProcessedId = new List<int>();
+                    var vrahProcessedId = new List<(int, int)>();
 
                     // Petla po wszystkich produktach
                     foreach (var vrlRow in vrcSelectedPurchases)
@@ -348,7 +354,7 @@ namespace BIAnalysisPurchases.View
                         // Jezeli produkt wystepuje wielokrotnie na tym samym dokumencie
                         if (vrcSelectedPurchases.Where(x => x.ProductId == vrlRow.ProductId && x.DocumentId == vrlRow.DocumentId).Count() > 1)
                         {
-                            if (!vrahProcessedId.Contains(vrlRow.ProductId))
+                            if (!vrahProcessedId.Contains((vrlRow.ProductId, vrlRow.DocumentId)))
                             {
                                 // Pobranie wszystkich pozycji produktu z dokumentu
                                 IEnumerable<ClE_Purchase> products = vrcSelectedPurchases.Where(x => x.ProductId == vrlRow.ProductId && x.DocumentId == vrlRow.DocumentId);
@@ -361,7 +367,7 @@ namespace BIAnalysisPurchases.View
                                 vrlResult += (vrlDiscount / vrlQuantity);
                                 vrlCount += 1;
 
-                                vrahProcessedId.Add(vrlRow.ProductId);
+                                vrahProcessedId.Add((vrlRow.ProductId, vrlRow.DocumentId));
                             }
                         }
                         else

@@ -19,8 +19,8 @@ namespace BIAnalysisPurchases.Business
             if (Cl_ProgramParameters.UseDifferentServer == true)
             {
                 Cl_ConnectionCreator lcConnectionCreator = new Cl_ConnectionCreator();
-                SqlConnection lcNewConnection = lcConnectionCreator.GetNewOpenedConnection();
-                return ClM_Purchases.sp_bia_Purchases(lcNewConnection, vrpDateFrom, vrpDateTo, vrpUseSubgroupDescription, vrpUserId);
+                using (SqlConnection lcNewConnection = lcConnectionCreator.GetNewOpenedConnection())
+                    return ClM_Purchases.sp_bia_Purchases(lcNewConnection, vrpDateFrom, vrpDateTo, vrpUseSubgroupDescription, vrpUserId);
             }
 
             //Open the connection

@@ -27,8 +27,8 @@ namespace BiAnalysisWarehouseIssue.Business
         {
             if (Cl_ProgramParameters.UseDifferentServer)
             {
-                SqlConnection rlConnection = new Cl_ConnectionCreator().GetNewOpenedConnection();
-                return LoadWarehouseIssue(rlConnection, vrpDateFrom, vrpDateTo, vrpUseBasicUnitOfMeasure, vrpUseSubgroupDescription,
+                using (SqlConnection rlConnection = new Cl_ConnectionCreator().GetNewOpenedConnection())
+                    return LoadWarehouseIssue(rlConnection, vrpDateFrom, vrpDateTo, vrpUseBasicUnitOfMeasure, vrpUseSubgroupDescription,
                 vrpUserId);
             }
             else

@@ -16,7 +16,8 @@ namespace BIAnalysisSalesOrders.Business
             if (BIAnalysisCommon.Parameters.Cl_ProgramParameters.UseDifferentServer)
             {
                 BIAnalysisCommon.Utilities.Cl_ConnectionCreator lclConnectionCreator = new BIAnalysisCommon.Utilities.Cl_ConnectionCreator();
-                return sp_bia_SalesOrders(lclConnectionCreator.GetNewOpenedConnection(), vrpDateFrom, vrpDateTo, vrpUseSubgroupDescription, vrpUserId);
+                using (SqlConnection lclNewConnection = lclConnectionCreator.GetNewOpenedConnection())
+                    return sp_bia_SalesOrders(lclNewConnection, vrpDateFrom, vrpDateTo, vrpUseSubgroupDescription, vrpUserId);
             }
             using (elmeTia.Utilities.Cl_Connection lclConnection = new elmeTia.Utilities.Cl_Connection())
                 return sp_bia_SalesOrders(lclConnection.GetConnection(), vrpDateFrom, vrpDateTo, vrpUseSubgroupDescription, vrpUserId);

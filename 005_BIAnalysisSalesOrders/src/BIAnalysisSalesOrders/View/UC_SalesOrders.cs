@@ -249,6 +249,8 @@ namespace BIAnalysisSalesOrders.View
             {
                 field.AllowedAreas = PivotGridAllowedAreas.ColumnArea | PivotGridAllowedAreas.FilterArea | PivotGridAllowedAreas.RowArea;
             }
+
+            this.fieldVatRate.AllowedAreas |= PivotGridAllowedAreas.DataArea;
         }
 
         #endregion
@@ -372,9 +374,14 @@ namespace BIAnalysisSalesOrders.View
 
                     pgcAnalysisPivot.BeginUpdate();
 
-                    clsLoader.Execute("Ładowanie danych zestawienia");
-
-                    pgcAnalysisPivot.EndUpdate();
+                    try
+                    {
+                        clsLoader.Execute("Ładowanie danych zestawienia");
+                    }
+                    finally
+                    {
+                        pgcAnalysisPivot.EndUpdate();
+                    }
                     
                     UpdateSubgroups();
 

@@ -127,8 +127,14 @@ namespace BiAnalysisWarehouseIssue.View
                         LoadWarehouseIssue();
                     });
                     pgcAnalysisPivot.BeginUpdate();
-                    vrlLoader.Execute("Ładowanie danych zestawienia");
-                    pgcAnalysisPivot.EndUpdate();
+                    try
+                    {
+                        vrlLoader.Execute("Ładowanie danych zestawienia");
+                    }
+                    finally
+                    {
+                        pgcAnalysisPivot.EndUpdate();
+                    }
                     UpdateSubgroups();
                     chcChart.PivotGridDataSourceOptions.MaxAllowedSeriesCount = 1000;
                 }
