@@ -128,8 +128,9 @@ namespace BIAnalysis.Tests
 
         /// <summary>
         /// Loads from a report server. From a database without the procedures the load fails and the pivot shows the emptied
-        /// rows; from the host's own database it shows the rows again. Two loads of the presenter on a cleared pool open
-        /// one connection: the second takes the pooled connection of the first.
+        /// rows; from the host's own database it shows the rows again, and a further load opens only the host's new
+        /// connection: the report connections of the load before are back in the pool. So is the presenter's: clearing
+        /// the pool right after its load closes it (one still in use would stay open).
         /// </summary>
         private void AssertTheReportServerIsLoadedFromAndReleased(Control vrpPanel)
         {
@@ -144,14 +145,18 @@ namespace BIAnalysis.Tests
                 Assert.DoesNotContain(lclPivot.Cells, l => !l.IsTotal);
 
                 UseReportDatabase("Subiekt_Demo");
+                SqlConnection.ClearAllPools();
                 Cl_Panels.Load(vrpPanel, new DateTime(2026, 1, 1), new DateTime(2026, 12, 31));
                 Assert.Contains(lclPivot.Cells, l => !l.IsTotal);
+                int[] lclPorts = ConnectionPorts();
+                Cl_Panels.Load(vrpPanel, new DateTime(2026, 1, 1), new DateTime(2026, 12, 31));
+                Assert.Single(ConnectionPorts().Except(lclPorts));
 
                 SqlConnection.ClearAllPools();
-                int[] lclPorts = ConnectionPorts();
+                lclPorts = ConnectionPorts();
                 lclLoad.Invoke(lclPresenter, lclPeriod);
-                lclLoad.Invoke(lclPresenter, lclPeriod);
-                Assert.Single(ConnectionPorts().Except(lclPorts));
+                SqlConnection.ClearAllPools();
+                Assert.Empty(ConnectionPorts().Except(lclPorts));
             }
             finally
             {

@@ -258,6 +258,7 @@ namespace BIAnalysisSales.View
 			}
 			if (Convert.ToString(Cl_Common.Parameters["pa_cnsDatabase"]) != string.Empty && databaseFound)
 			{
+				Cl_Connection.Connection?.Dispose();
 				Cl_Connection.Connection = cl_ConnectionCreator.GetNewOpenedConnection();
 			}
 			else if (!databaseNotSet)
@@ -380,6 +381,7 @@ namespace BIAnalysisSales.View
 			if (Convert.ToString(Cl_Common.Parameters["pa_cnsDatabase"]) != string.Empty)
 			{
 				Cl_Connection.ConnectionString = connectionString;
+				Cl_Connection.Connection?.Dispose();
 				Cl_Connection.Connection = new SqlConnection(connectionString);
 				Cl_Connection.Connection.Open();
 			}

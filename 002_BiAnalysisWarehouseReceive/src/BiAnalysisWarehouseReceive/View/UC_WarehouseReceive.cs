@@ -81,6 +81,7 @@ namespace BiAnalysisWarehouseReceive.View
 
             if (Convert.ToString(Cl_Common.Parameters["pa_cnsDatabase"]) != String.Empty & isExist)
             {
+                Cl_Connection.Connection?.Dispose();
                 Cl_Connection.Connection = vrlConnectionCreator.GetNewOpenedConnection();
             }
 
@@ -197,6 +198,7 @@ namespace BiAnalysisWarehouseReceive.View
             if (Convert.ToString(Cl_Common.Parameters["pa_cnsDatabase"]) != String.Empty)
             {
                 Cl_Connection.ConnectionString = vgStringConnection;
+                Cl_Connection.Connection?.Dispose();
                 Cl_Connection.Connection = new SqlConnection(vgStringConnection);
                 Cl_Connection.Connection.Open();
             }

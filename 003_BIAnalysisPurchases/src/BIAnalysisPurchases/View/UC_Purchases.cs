@@ -93,6 +93,7 @@ namespace BIAnalysisPurchases.View
 
             if (Convert.ToString(Cl_Common.Parameters["pa_cnsDatabase"]) != string.Empty && vrlBaseExists == true)
             {
+                Cl_Connection.Connection?.Dispose();
                 Cl_Connection.Connection = vrcConnectionCreator.GetNewOpenedConnection();
             }
             else if (!vrlEmpty)
@@ -263,6 +264,7 @@ namespace BIAnalysisPurchases.View
             if (Convert.ToString(Cl_Common.Parameters["pa_cnsDatabase"]) != string.Empty)
             {
                 Cl_Connection.ConnectionString = vrlOldConnection;
+                Cl_Connection.Connection?.Dispose();
                 Cl_Connection.Connection = new SqlConnection(vrlOldConnection);
                 Cl_Connection.Connection.Open();
             }

@@ -101,6 +101,7 @@ namespace BIAnalysisSalesOrders.View
 
             if (Convert.ToString(Cl_Common.Parameters["pa_cnsDatabase"]) != string.Empty && vrlDatabaseExists)
             {
+                Cl_Connection.Connection?.Dispose();
                 Cl_Connection.Connection = clsConnectionCreator.GetNewOpenedConnection();
             }
             else
@@ -233,6 +234,7 @@ namespace BIAnalysisSalesOrders.View
             if (Convert.ToString(Cl_Common.Parameters["pa_cnsDatabase"]) != string.Empty)
             {
                 Cl_Connection.ConnectionString = cnsConnectionString;
+                Cl_Connection.Connection?.Dispose();
                 Cl_Connection.Connection = new SqlConnection(cnsConnectionString);
                 Cl_Connection.Connection.Open();
             }

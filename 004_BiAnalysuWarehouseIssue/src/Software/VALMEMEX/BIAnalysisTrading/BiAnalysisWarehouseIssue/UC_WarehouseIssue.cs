@@ -173,6 +173,7 @@ namespace BiAnalysisWarehouseIssue.View
 
             if (Convert.ToString(Cl_Common.Parameters["pa_cnsDatabase"]) != string.Empty && vrbDatabaseFound == true)
             {
+                Cl_Connection.Connection?.Dispose();
                 Cl_Connection.Connection = localConnectionCreator.GetNewOpenedConnection();
             }
             else if (vrbEmptyDatabase != true)
@@ -284,6 +285,7 @@ namespace BiAnalysisWarehouseIssue.View
             {
                 Cl_Connection.ConnectionString = subgrCString;
                 var cnnConnectionFalse = new SqlConnection(subgrCString);
+                Cl_Connection.Connection?.Dispose();
                 Cl_Connection.Connection = cnnConnectionFalse;
                 Cl_Connection.Connection.Open();
             }
