@@ -137,24 +137,24 @@ namespace BIAnalysis.Tests
             var lclPivot = Cl_Panels.Member<PivotGridControl>(vrpPanel, "pgcAnalysisPivot");
             object lclPresenter = Cl_Panels.Member<object>(vrpPanel, "vrcPresenter");
             MethodInfo lclLoad = lclPresenter.GetType().GetMethods().Single(l => l.Name.StartsWith("Load"));
-            object[] lclPeriod = { new DateTime(2026, 1, 1), new DateTime(2026, 12, 31) };
+            DateTime lclFrom = new DateTime(2026, 1, 1), lclTo = new DateTime(2026, 12, 31);
             try
             {
                 UseReportDatabase("Subiekt_Inna");
-                Cl_Panels.Load(vrpPanel, new DateTime(2026, 1, 1), new DateTime(2026, 12, 31));
+                Cl_Panels.Load(vrpPanel, lclFrom, lclTo);
                 Assert.DoesNotContain(lclPivot.Cells, l => !l.IsTotal);
 
                 UseReportDatabase("Subiekt_Demo");
                 SqlConnection.ClearAllPools();
-                Cl_Panels.Load(vrpPanel, new DateTime(2026, 1, 1), new DateTime(2026, 12, 31));
+                Cl_Panels.Load(vrpPanel, lclFrom, lclTo);
                 Assert.Contains(lclPivot.Cells, l => !l.IsTotal);
                 int[] lclPorts = ConnectionPorts();
-                Cl_Panels.Load(vrpPanel, new DateTime(2026, 1, 1), new DateTime(2026, 12, 31));
+                Cl_Panels.Load(vrpPanel, lclFrom, lclTo);
                 Assert.Single(ConnectionPorts().Except(lclPorts));
 
                 SqlConnection.ClearAllPools();
                 lclPorts = ConnectionPorts();
-                lclLoad.Invoke(lclPresenter, lclPeriod);
+                lclLoad.Invoke(lclPresenter, new object[] { lclFrom, lclTo });
                 SqlConnection.ClearAllPools();
                 Assert.Empty(ConnectionPorts().Except(lclPorts));
             }
