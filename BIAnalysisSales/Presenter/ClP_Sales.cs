@@ -36,21 +36,20 @@ namespace BIAnalysisSales.Presenter
         /// <param name="vrpDateTo">Data do</param>
         public void LoadSalesData(DateTime vrpDateFrom, DateTime vrpDateTo)
         {
-            int
-                int_UserId = 0;
+            int vrlUserId = 0;
 
             
             if(Cl_ProgramParameters.UseAvaliableWarehouseOnly)
             {
-                int_UserId = Cl_ProgramProperties.User.Id;
+                vrlUserId = Cl_ProgramProperties.User.Id;
             }
 
 
             this.vrcView.SalesDataSource = 
                 ClM_Sales.sp_bia_Sales(vrpDateFrom, vrpDateTo,
                                        Cl_ProgramParameters.UseAttributeDescription,
-                                       int_UserId,
-                                       Convert.ToBoolean((object)((Cl_ParameterBase)Cl_Common.Parameters)["pa_ShowRelatedDocumentInfo"]));
+                                       vrlUserId,
+                                       Convert.ToBoolean(Cl_Common.Parameters[Cl_ParameterName.cnsShowRelatedDocumentInfo]));
         }
     }
 }

@@ -191,7 +191,6 @@ namespace BIAnalysisSales.View
 				yield return fieldWarehouse1;
 				yield return fieldDay;
 				yield return fieldReceiverAttendant;
-				yield break;
 			}
 		}
 
@@ -207,7 +206,6 @@ namespace BIAnalysisSales.View
 				yield return fieldProfit1;
 				yield return field;
 				yield return fieldDiscount;
-				yield break;
 			}
 		}
 
@@ -241,7 +239,7 @@ namespace BIAnalysisSales.View
 			IEnumerable<Cl_Database> databases = cl_SubiektNavireoDatabaseManager.GetDatabases(cl_SubiektNavireoDatabaseManager.SystemTypes);
 			bool databaseFound = false;
 			bool databaseNotSet = false;
-			string databaseName = ((object)Cl_Common.Parameters["pa_cnsDatabase"]).ToString();
+			string databaseName = Cl_Common.Parameters[Cl_ParameterName.cnsDatabase].ToString();
 			if (databaseName == string.Empty)
 			{
 				databaseNotSet = true;
@@ -256,7 +254,7 @@ namespace BIAnalysisSales.View
 					}
 				}
 			}
-			if (Convert.ToString(Cl_Common.Parameters["pa_cnsDatabase"]) != string.Empty && databaseFound)
+			if (Convert.ToString(Cl_Common.Parameters[Cl_ParameterName.cnsDatabase]) != string.Empty && databaseFound)
 			{
 				Cl_Connection.Connection?.Dispose();
 				Cl_Connection.Connection = cl_ConnectionCreator.GetNewOpenedConnection();
@@ -265,120 +263,118 @@ namespace BIAnalysisSales.View
 			{
 				Cl_Common.Messages.Error("Sprawdź poprawność nazwy powiązanej bazy danych oraz jej dostępność");
 			}
-			IEnumerable<elmeTia.Subgroup.Entity.ClE_Subgroup> enumerable = Cl_SubgroupManager.CustomerSubgroupsGet();
-			foreach (elmeTia.Subgroup.Entity.ClE_Subgroup item2 in enumerable)
+			foreach (elmeTia.Subgroup.Entity.ClE_Subgroup subgroup in Cl_SubgroupManager.CustomerSubgroupsGet())
 			{
-				if (!item2.Status)
+				if (!subgroup.Status)
 				{
-					switch (item2.Id)
+					switch (subgroup.Id)
 					{
-					case 1:
+					case (int)E_Subgroup.SubgroupA:
 						HideField(fieldCustomerSubgroupA);
 						HideField(fieldReceiverSubgroupA);
 						break;
-					case 2:
+					case (int)E_Subgroup.SubgroupB:
 						HideField(fieldCustomerSubgroupB);
 						HideField(fieldReceiverSubgroupB);
 						break;
-					case 3:
+					case (int)E_Subgroup.SubgroupC:
 						HideField(fieldCustomerSubgroupC);
 						HideField(fieldReceiverSubgroupC);
 						break;
-					case 4:
+					case (int)E_Subgroup.SubgroupD:
 						HideField(fieldCustomerSubgroupD);
 						HideField(fieldReceiverSubgroupD);
 						break;
-					case 5:
+					case (int)E_Subgroup.SubgroupE:
 						HideField(fieldCustomerSubgroupE);
 						HideField(fieldReceiverSubgroupE);
 						break;
 					}
 					continue;
 				}
-				switch (item2.Id)
+				switch (subgroup.Id)
 				{
-				case 1:
-					fieldCustomerSubgroupA.Caption = "P: " + item2.Name;
-					fieldReceiverSubgroupA.Caption = "O: " + item2.Name;
+				case (int)E_Subgroup.SubgroupA:
+					fieldCustomerSubgroupA.Caption = "P: " + subgroup.Name;
+					fieldReceiverSubgroupA.Caption = "O: " + subgroup.Name;
 					ShowField(fieldCustomerSubgroupA);
 					ShowField(fieldReceiverSubgroupA);
 					break;
-				case 2:
-					fieldCustomerSubgroupB.Caption = "P: " + item2.Name;
-					fieldReceiverSubgroupB.Caption = "O: " + item2.Name;
+				case (int)E_Subgroup.SubgroupB:
+					fieldCustomerSubgroupB.Caption = "P: " + subgroup.Name;
+					fieldReceiverSubgroupB.Caption = "O: " + subgroup.Name;
 					ShowField(fieldCustomerSubgroupB);
 					ShowField(fieldReceiverSubgroupB);
 					break;
-				case 3:
-					fieldCustomerSubgroupC.Caption = "P: " + item2.Name;
-					fieldReceiverSubgroupC.Caption = "O: " + item2.Name;
+				case (int)E_Subgroup.SubgroupC:
+					fieldCustomerSubgroupC.Caption = "P: " + subgroup.Name;
+					fieldReceiverSubgroupC.Caption = "O: " + subgroup.Name;
 					ShowField(fieldCustomerSubgroupC);
 					ShowField(fieldReceiverSubgroupC);
 					break;
-				case 4:
-					fieldCustomerSubgroupD.Caption = "P: " + item2.Name;
-					fieldReceiverSubgroupD.Caption = "O: " + item2.Name;
+				case (int)E_Subgroup.SubgroupD:
+					fieldCustomerSubgroupD.Caption = "P: " + subgroup.Name;
+					fieldReceiverSubgroupD.Caption = "O: " + subgroup.Name;
 					ShowField(fieldCustomerSubgroupD);
 					ShowField(fieldReceiverSubgroupD);
 					break;
-				case 5:
-					fieldCustomerSubgroupE.Caption = "P: " + item2.Name;
-					fieldReceiverSubgroupE.Caption = "O: " + item2.Name;
+				case (int)E_Subgroup.SubgroupE:
+					fieldCustomerSubgroupE.Caption = "P: " + subgroup.Name;
+					fieldReceiverSubgroupE.Caption = "O: " + subgroup.Name;
 					ShowField(fieldCustomerSubgroupE);
 					ShowField(fieldReceiverSubgroupE);
 					break;
 				}
 			}
-			enumerable = Cl_SubgroupManager.ProductSubgroupsGet();
-			foreach (elmeTia.Subgroup.Entity.ClE_Subgroup item3 in enumerable)
+			foreach (elmeTia.Subgroup.Entity.ClE_Subgroup subgroup in Cl_SubgroupManager.ProductSubgroupsGet())
 			{
-				if (!item3.Status)
+				if (!subgroup.Status)
 				{
-					switch (item3.Id)
+					switch (subgroup.Id)
 					{
-					case 1:
+					case (int)E_Subgroup.SubgroupA:
 						HideField(fieldProductSubgroupA);
 						break;
-					case 2:
+					case (int)E_Subgroup.SubgroupB:
 						HideField(fieldProductSubgroupB);
 						break;
-					case 3:
+					case (int)E_Subgroup.SubgroupC:
 						HideField(fieldProductSubgroupC);
 						break;
-					case 4:
+					case (int)E_Subgroup.SubgroupD:
 						HideField(fieldProductSubgroupD);
 						break;
-					case 5:
+					case (int)E_Subgroup.SubgroupE:
 						HideField(fieldProductSubgroupE);
 						break;
 					}
 					continue;
 				}
-				switch (item3.Id)
+				switch (subgroup.Id)
 				{
-				case 1:
-					fieldProductSubgroupA.Caption = item3.Name;
+				case (int)E_Subgroup.SubgroupA:
+					fieldProductSubgroupA.Caption = subgroup.Name;
 					ShowField(fieldProductSubgroupA);
 					break;
-				case 2:
-					fieldProductSubgroupB.Caption = item3.Name;
+				case (int)E_Subgroup.SubgroupB:
+					fieldProductSubgroupB.Caption = subgroup.Name;
 					ShowField(fieldProductSubgroupB);
 					break;
-				case 3:
-					fieldProductSubgroupC.Caption = item3.Name;
+				case (int)E_Subgroup.SubgroupC:
+					fieldProductSubgroupC.Caption = subgroup.Name;
 					ShowField(fieldProductSubgroupC);
 					break;
-				case 4:
-					fieldProductSubgroupD.Caption = item3.Name;
+				case (int)E_Subgroup.SubgroupD:
+					fieldProductSubgroupD.Caption = subgroup.Name;
 					ShowField(fieldProductSubgroupD);
 					break;
-				case 5:
-					fieldProductSubgroupE.Caption = item3.Name;
+				case (int)E_Subgroup.SubgroupE:
+					fieldProductSubgroupE.Caption = subgroup.Name;
 					ShowField(fieldProductSubgroupE);
 					break;
 				}
 			}
-			if (Convert.ToString(Cl_Common.Parameters["pa_cnsDatabase"]) != string.Empty)
+			if (Convert.ToString(Cl_Common.Parameters[Cl_ParameterName.cnsDatabase]) != string.Empty)
 			{
 				Cl_Connection.ConnectionString = connectionString;
 				Cl_Connection.Connection?.Dispose();
@@ -389,13 +385,13 @@ namespace BIAnalysisSales.View
 
 		private void UpdateAllowedAreas()
 		{
-			foreach (PivotGridField groupingFieldsData in GroupingFieldsData)
+			foreach (PivotGridField groupingField in GroupingFieldsData)
 			{
-				groupingFieldsData.AllowedAreas = (PivotGridAllowedAreas.FilterArea | PivotGridAllowedAreas.DataArea);
+				groupingField.AllowedAreas = (PivotGridAllowedAreas.FilterArea | PivotGridAllowedAreas.DataArea);
 			}
-			foreach (PivotGridField groupingFieldsRowsCol in GroupingFieldsRowsCols)
+			foreach (PivotGridField groupingField in GroupingFieldsRowsCols)
 			{
-				groupingFieldsRowsCol.AllowedAreas = (PivotGridAllowedAreas.RowArea | PivotGridAllowedAreas.ColumnArea | PivotGridAllowedAreas.FilterArea);
+				groupingField.AllowedAreas = (PivotGridAllowedAreas.RowArea | PivotGridAllowedAreas.ColumnArea | PivotGridAllowedAreas.FilterArea);
 			}
 			fieldVatValue1.AllowedAreas |= PivotGridAllowedAreas.DataArea;
 		}
@@ -473,15 +469,15 @@ namespace BIAnalysisSales.View
 
 		private void ChangeFiltredMode()
 		{
-			foreach (PivotGridField groupingFieldsRowsCol in GroupingFieldsRowsCols)
+			foreach (PivotGridField groupingField in GroupingFieldsRowsCols)
 			{
 				if (Cl_ProgramParameters.UsePostWindowFiltering)
 				{
-					groupingFieldsRowsCol.OptionsFilter.PopupExcelFilterImmediateUpdate = DefaultBoolean.False;
+					groupingField.OptionsFilter.PopupExcelFilterImmediateUpdate = DefaultBoolean.False;
 				}
 				else
 				{
-					groupingFieldsRowsCol.OptionsFilter.PopupExcelFilterImmediateUpdate = DefaultBoolean.Default;
+					groupingField.OptionsFilter.PopupExcelFilterImmediateUpdate = DefaultBoolean.Default;
 				}
 			}
 		}
@@ -494,32 +490,29 @@ namespace BIAnalysisSales.View
 				decimal netSum = default(decimal);
 				using (PivotDrillDownDataSource pivotDrillDownDataSource = e.CreateDrillDownDataSource())
 				{
-					foreach (PivotDrillDownDataRow item in pivotDrillDownDataSource)
+					foreach (PivotDrillDownDataRow row in pivotDrillDownDataSource)
 					{
-						ClE_Sale sale = SalesDataSource[item.ListSourceRowIndex];
+						ClE_Sale sale = SalesDataSource[row.ListSourceRowIndex];
 						profitSum += sale.Profit;
 						netSum += sale.NetValue;
 					}
 				}
-				decimal margin = (!(netSum == 0m)) ? (profitSum / netSum) : 0m;
-				e.Value = margin;
+				e.Value = netSum != 0m ? profitSum / netSum : 0m;
 			}
 			if (e.DataField != null && e.DataField.Caption == fieldDiscount.Caption)
 			{
 				decimal discountSum = default(decimal);
 				int discountCount = 0;
-				using (PivotDrillDownDataSource pivotDrillDownDataSource2 = e.CreateDrillDownDataSource())
+				using (PivotDrillDownDataSource pivotDrillDownDataSource = e.CreateDrillDownDataSource())
 				{
 					List<ClE_Sale> sales = new List<ClE_Sale>();
-					foreach (PivotDrillDownDataRow item2 in pivotDrillDownDataSource2)
+					foreach (PivotDrillDownDataRow row in pivotDrillDownDataSource)
 					{
-						ClE_Sale item = SalesDataSource[item2.ListSourceRowIndex];
-						sales.Add(item);
+						sales.Add(SalesDataSource[row.ListSourceRowIndex]);
 					}
 					List<(int, string)> processedProducts = new List<(int, string)>();
-					foreach (ClE_Sale item3 in sales)
+					foreach (ClE_Sale vrlRow in sales)
 					{
-						ClE_Sale vrlRow = item3;
 						if (sales.Where((ClE_Sale x) => x.ProductId == vrlRow.ProductId && x.DocumentNumber == vrlRow.DocumentNumber).Count() > 1)
 						{
 							if (processedProducts.Contains((vrlRow.ProductId, vrlRow.DocumentNumber)))
@@ -530,9 +523,9 @@ namespace BIAnalysisSales.View
 							where x.ProductId == vrlRow.ProductId && x.DocumentNumber == vrlRow.DocumentNumber
 							select x;
 							decimal weightedDiscount = default(decimal);
-							foreach (ClE_Sale item4 in productSales)
+							foreach (ClE_Sale productSale in productSales)
 							{
-								weightedDiscount += item4.Quantity * item4.Discount;
+								weightedDiscount += productSale.Quantity * productSale.Discount;
 							}
 							decimal quantitySum = productSales.Sum((ClE_Sale x) => x.Quantity);
 							decimal averageDiscount = default(decimal);
@@ -553,7 +546,7 @@ namespace BIAnalysisSales.View
 				}
 				if (discountSum != decimal.Zero && discountCount != 0)
 				{
-					discountSum /= (decimal)discountCount;
+					discountSum /= discountCount;
 				}
 				e.Value = discountSum;
 			}
@@ -563,11 +556,11 @@ namespace BIAnalysisSales.View
 			}
 			decimal vrlVat = 0m;
 			List<decimal> vatValues = new List<decimal>();
-			using (PivotDrillDownDataSource pivotDrillDownDataSource3 = e.CreateDrillDownDataSource())
+			using (PivotDrillDownDataSource pivotDrillDownDataSource = e.CreateDrillDownDataSource())
 			{
-				foreach (PivotDrillDownDataRow item5 in pivotDrillDownDataSource3)
+				foreach (PivotDrillDownDataRow row in pivotDrillDownDataSource)
 				{
-					ClE_Sale sale = SalesDataSource[item5.ListSourceRowIndex];
+					ClE_Sale sale = SalesDataSource[row.ListSourceRowIndex];
 					if (sale != null)
 					{
 						vatValues.Add(sale.VatValue);
@@ -680,17 +673,17 @@ namespace BIAnalysisSales.View
 			((ISupportInitialize)chcChart).BeginInit();
 			((ISupportInitialize)pgcAnalysisPivot).BeginInit();
 			((ISupportInitialize)grpFilters).BeginInit();
-			((Control)(object)grpFilters).SuspendLayout();
+			grpFilters.SuspendLayout();
 			((ISupportInitialize)grpChart).BeginInit();
-			((Control)(object)grpChart).SuspendLayout();
+			grpChart.SuspendLayout();
 			((ISupportInitialize)grpGrid).BeginInit();
-			((Control)(object)grpGrid).SuspendLayout();
+			grpGrid.SuspendLayout();
 			((ISupportInitialize)frmSplit).BeginInit();
 			((ISupportInitialize)frmSplit.Panel1).BeginInit();
-			((Control)(object)frmSplit.Panel1).SuspendLayout();
+			frmSplit.Panel1.SuspendLayout();
 			((ISupportInitialize)frmSplit.Panel2).BeginInit();
-			((Control)(object)frmSplit.Panel2).SuspendLayout();
-			((Control)(object)frmSplit).SuspendLayout();
+			frmSplit.Panel2.SuspendLayout();
+			frmSplit.SuspendLayout();
 			((ISupportInitialize)frmBasePanelBarManager).BeginInit();
 			((ISupportInitialize)bsSales).BeginInit();
 			((ISupportInitialize)epvError).BeginInit();
@@ -698,11 +691,11 @@ namespace BIAnalysisSales.View
 			SuspendLayout();
 			chcChart.Legend.MaxHorizontalPercentage = 30.0;
 			chcChart.Legend.Name = "Default Legend";
-			((Control)(object)chcChart).Margin = new Padding(3, 4, 3, 4);
-			((Control)(object)chcChart).Size = new System.Drawing.Size(1004, 169);
+			chcChart.Margin = new Padding(3, 4, 3, 4);
+			chcChart.Size = new System.Drawing.Size(1004, 169);
 			chcChart.SmallChartText.Text = "Proszę zwiększyć rozmiar wykresu, aby zobaczyć dane w nim zawarte.";
-			((PivotGridControl)pgcAnalysisPivot).DataSource = bsSales;
-			((PivotGridControl)pgcAnalysisPivot).Fields.AddRange(new PivotGridField[68]
+			pgcAnalysisPivot.DataSource = bsSales;
+			pgcAnalysisPivot.Fields.AddRange(new PivotGridField[68]
 			{
 				fieldProductSymbol1,
 				fieldProductName1,
@@ -773,35 +766,35 @@ namespace BIAnalysisSales.View
 				fieldWeek,
 				fieldDiscount
 			});
-			((Control)(object)pgcAnalysisPivot).Margin = new Padding(3, 4, 3, 4);
-			((PivotGridControl)pgcAnalysisPivot).OptionsBehavior.ApplyBestFitOnFieldDragging = true;
-			((PivotGridControl)pgcAnalysisPivot).OptionsChartDataSource.DataProvideMode = PivotChartDataProvideMode.UseCustomSettings;
-			((PivotGridControl)pgcAnalysisPivot).OptionsChartDataSource.FieldValuesProvideMode = PivotChartFieldValuesProvideMode.DisplayText;
-			((PivotGridControl)pgcAnalysisPivot).OptionsChartDataSource.MaxAllowedPointCountInSeries = 1000;
-			((PivotGridControl)pgcAnalysisPivot).OptionsChartDataSource.MaxAllowedSeriesCount = 1000;
-			((PivotGridControl)pgcAnalysisPivot).OptionsChartDataSource.ProvideColumnCustomTotals = true;
-			((PivotGridControl)pgcAnalysisPivot).OptionsChartDataSource.ProvideColumnGrandTotals = true;
-			((PivotGridControl)pgcAnalysisPivot).OptionsChartDataSource.ProvideColumnTotals = true;
-			((PivotGridControl)pgcAnalysisPivot).OptionsChartDataSource.ProvideDataFieldsOnSeries = true;
-			((PivotGridControl)pgcAnalysisPivot).OptionsChartDataSource.ProvideRowCustomTotals = true;
-			((PivotGridControl)pgcAnalysisPivot).OptionsChartDataSource.ProvideRowGrandTotals = true;
-			((PivotGridControl)pgcAnalysisPivot).OptionsChartDataSource.ProvideRowTotals = true;
-			((PivotGridControl)pgcAnalysisPivot).OptionsDataField.RowHeaderWidth = 125;
-			((PivotGridControl)pgcAnalysisPivot).OptionsFilterPopup.ToolbarButtons = (FilterPopupToolbarButtons.ShowOnlyAvailableItems | FilterPopupToolbarButtons.ShowNewValues | FilterPopupToolbarButtons.RadioMode | FilterPopupToolbarButtons.InvertFilter);
-			((PivotGridControl)pgcAnalysisPivot).OptionsPrint.PrintFilterHeaders = DefaultBoolean.False;
-			((PivotGridOptionsViewBase)((PivotGridControl)pgcAnalysisPivot).OptionsView).RowTreeOffset = 30;
-			((PivotGridOptionsViewBase)((PivotGridControl)pgcAnalysisPivot).OptionsView).RowTreeWidth = 600;
-			((Control)(object)pgcAnalysisPivot).Size = new System.Drawing.Size(1004, 418);
-			((PivotGridControl)pgcAnalysisPivot).CustomCellValue += new EventHandler<PivotCellValueEventArgs>(pgcData_CustomCellValue);
-			((Control)(object)grpFilters).Controls.Add(labelControl3);
-			((Control)(object)grpFilters).Controls.Add(frdatPeriod);
-			((Control)(object)grpFilters).Controls.Add(btnLoadData);
-			((Control)(object)grpFilters).Location = new System.Drawing.Point(0, 24);
-			((Control)(object)grpFilters).Margin = new Padding(3, 4, 3, 4);
-			((Control)(object)grpFilters).Size = new System.Drawing.Size(1008, 60);
-			((Control)(object)grpChart).Margin = new Padding(3, 4, 3, 4);
-			((Control)(object)grpChart).MinimumSize = new System.Drawing.Size(0, 26);
-			((Control)(object)grpChart).Size = new System.Drawing.Size(1008, 194);
+			pgcAnalysisPivot.Margin = new Padding(3, 4, 3, 4);
+			pgcAnalysisPivot.OptionsBehavior.ApplyBestFitOnFieldDragging = true;
+			pgcAnalysisPivot.OptionsChartDataSource.DataProvideMode = PivotChartDataProvideMode.UseCustomSettings;
+			pgcAnalysisPivot.OptionsChartDataSource.FieldValuesProvideMode = PivotChartFieldValuesProvideMode.DisplayText;
+			pgcAnalysisPivot.OptionsChartDataSource.MaxAllowedPointCountInSeries = 1000;
+			pgcAnalysisPivot.OptionsChartDataSource.MaxAllowedSeriesCount = 1000;
+			pgcAnalysisPivot.OptionsChartDataSource.ProvideColumnCustomTotals = true;
+			pgcAnalysisPivot.OptionsChartDataSource.ProvideColumnGrandTotals = true;
+			pgcAnalysisPivot.OptionsChartDataSource.ProvideColumnTotals = true;
+			pgcAnalysisPivot.OptionsChartDataSource.ProvideDataFieldsOnSeries = true;
+			pgcAnalysisPivot.OptionsChartDataSource.ProvideRowCustomTotals = true;
+			pgcAnalysisPivot.OptionsChartDataSource.ProvideRowGrandTotals = true;
+			pgcAnalysisPivot.OptionsChartDataSource.ProvideRowTotals = true;
+			pgcAnalysisPivot.OptionsDataField.RowHeaderWidth = 125;
+			pgcAnalysisPivot.OptionsFilterPopup.ToolbarButtons = (FilterPopupToolbarButtons.ShowOnlyAvailableItems | FilterPopupToolbarButtons.ShowNewValues | FilterPopupToolbarButtons.RadioMode | FilterPopupToolbarButtons.InvertFilter);
+			pgcAnalysisPivot.OptionsPrint.PrintFilterHeaders = DefaultBoolean.False;
+			pgcAnalysisPivot.OptionsView.RowTreeOffset = 30;
+			pgcAnalysisPivot.OptionsView.RowTreeWidth = 600;
+			pgcAnalysisPivot.Size = new System.Drawing.Size(1004, 418);
+			pgcAnalysisPivot.CustomCellValue += new EventHandler<PivotCellValueEventArgs>(pgcData_CustomCellValue);
+			grpFilters.Controls.Add(labelControl3);
+			grpFilters.Controls.Add(frdatPeriod);
+			grpFilters.Controls.Add(btnLoadData);
+			grpFilters.Location = new System.Drawing.Point(0, 24);
+			grpFilters.Margin = new Padding(3, 4, 3, 4);
+			grpFilters.Size = new System.Drawing.Size(1008, 60);
+			grpChart.Margin = new Padding(3, 4, 3, 4);
+			grpChart.MinimumSize = new System.Drawing.Size(0, 26);
+			grpChart.Size = new System.Drawing.Size(1008, 194);
 			ttbPrint.Caption = "Drukuj  ";
 			ttbPrint.ImageOptions.Image = (System.Drawing.Image)componentResourceManager.GetObject("ttbPrint.ImageOptions.Image");
 			ttbPrint.ImageOptions.ImageIndex = 0;
@@ -809,12 +802,12 @@ namespace BIAnalysisSales.View
 			ttbPrintData.ImageOptions.ImageIndex = 2;
 			ttbPrintChart.ImageOptions.Image = (System.Drawing.Image)componentResourceManager.GetObject("ttbPrintChart.ImageOptions.Image");
 			ttbPrintChart.ImageOptions.ImageIndex = 1;
-			((Control)(object)grpGrid).Margin = new Padding(3, 4, 3, 4);
-			((Control)(object)grpGrid).MinimumSize = new System.Drawing.Size(0, 26);
-			((Control)(object)grpGrid).Size = new System.Drawing.Size(1008, 443);
-			((Control)(object)frmSplit).Location = new System.Drawing.Point(0, 84);
-			((Control)(object)frmSplit).Margin = new Padding(3, 4, 3, 4);
-			((Control)(object)frmSplit).Size = new System.Drawing.Size(1008, 647);
+			grpGrid.Margin = new Padding(3, 4, 3, 4);
+			grpGrid.MinimumSize = new System.Drawing.Size(0, 26);
+			grpGrid.Size = new System.Drawing.Size(1008, 443);
+			frmSplit.Location = new System.Drawing.Point(0, 84);
+			frmSplit.Margin = new Padding(3, 4, 3, 4);
+			frmSplit.Size = new System.Drawing.Size(1008, 647);
 			frmSplit.SplitterPosition = 443;
 			base.barBasePanelToolBoxTop.OptionsBar.AllowQuickCustomization = false;
 			base.barBasePanelToolBoxTop.OptionsBar.DisableClose = true;
@@ -824,91 +817,91 @@ namespace BIAnalysisSales.View
 			base.barBasePanelToolBoxTop.OptionsBar.UseWholeRow = true;
 			bsSales.DataSource = typeof(ClE_Sale);
 			btnLoadData.ImageOptions.Image = Resources.prisma_general_info_16;
-			((Control)(object)btnLoadData).Location = new System.Drawing.Point(239, 27);
-			((Control)(object)btnLoadData).Name = "btnLoadData";
-			((Control)(object)btnLoadData).Size = new System.Drawing.Size(24, 24);
-			((Control)(object)btnLoadData).TabIndex = 7;
-			((BaseControl)(object)btnLoadData).ToolTip = "Wczytaj dane";
-			((Control)(object)btnLoadData).Click += btnLoadData_Click;
+			btnLoadData.Location = new System.Drawing.Point(239, 27);
+			btnLoadData.Name = "btnLoadData";
+			btnLoadData.Size = new System.Drawing.Size(24, 24);
+			btnLoadData.TabIndex = 7;
+			btnLoadData.ToolTip = "Wczytaj dane";
+			btnLoadData.Click += btnLoadData_Click;
 			frmToolTip.AutoPopDelay = 2500;
 			frmToolTip.CloseOnClick = DefaultBoolean.True;
 			frmToolTip.Rounded = true;
 			epvError.ContainerControl = this;
 			frdatPeriod.IsBeingRestored = false;
-			((Control)(object)frdatPeriod).Location = new System.Drawing.Point(58, 30);
-			((Control)(object)frdatPeriod).Name = "frdatPeriod";
+			frdatPeriod.Location = new System.Drawing.Point(58, 30);
+			frdatPeriod.Name = "frdatPeriod";
 			frdatPeriod.Properties.Buttons.AddRange(new EditorButton[1]
 			{
 				new EditorButton(ButtonPredefines.Combo)
 			});
 			frdatPeriod.SelectedDateFrom = new DateTime(2015, 5, 22, 0, 0, 0, 0);
 			frdatPeriod.SelectedDateTo = new DateTime(2015, 5, 23, 0, 0, 0, 0);
-			((Control)(object)frdatPeriod).Size = new System.Drawing.Size(175, 20);
-			((Control)(object)frdatPeriod).TabIndex = 8;
-			((Control)(object)labelControl3).Location = new System.Drawing.Point(20, 33);
-			((Control)(object)labelControl3).Name = "labelControl3";
-			((Control)(object)labelControl3).Size = new System.Drawing.Size(32, 13);
-			((Control)(object)labelControl3).TabIndex = 9;
-			((Control)(object)labelControl3).Text = "Okres:";
+			frdatPeriod.Size = new System.Drawing.Size(175, 20);
+			frdatPeriod.TabIndex = 8;
+			labelControl3.Location = new System.Drawing.Point(20, 33);
+			labelControl3.Name = "labelControl3";
+			labelControl3.Size = new System.Drawing.Size(32, 13);
+			labelControl3.TabIndex = 9;
+			labelControl3.Text = "Okres:";
 			fieldProductSymbol1.AreaIndex = 0;
 			fieldProductSymbol1.Caption = "Symbol towaru";
 			fieldProductSymbol1.FieldName = "ProductSymbol";
-			((PivotGridFieldBase)fieldProductSymbol1).Name = "fieldProductSymbol1";
+			fieldProductSymbol1.Name = "fieldProductSymbol1";
 			fieldProductSymbol1.OptionsFilter.PopupExcelFilterImmediateUpdate = DefaultBoolean.False;
 			fieldProductName1.AreaIndex = 1;
 			fieldProductName1.Caption = "Nazwa towaru";
 			fieldProductName1.FieldName = "ProductName";
-			((PivotGridFieldBase)fieldProductName1).Name = "fieldProductName1";
+			fieldProductName1.Name = "fieldProductName1";
 			fieldProductCategory.AreaIndex = 3;
 			fieldProductCategory.Caption = "Grupa towaru";
 			fieldProductCategory.FieldName = "ProductCategory";
-			((PivotGridFieldBase)fieldProductCategory).Name = "fieldProductCategory";
+			fieldProductCategory.Name = "fieldProductCategory";
 			fieldProducer1.AreaIndex = 5;
 			fieldProducer1.Caption = "Producent";
 			fieldProducer1.FieldName = "Producer";
-			((PivotGridFieldBase)fieldProducer1).Name = "fieldProducer1";
+			fieldProducer1.Name = "fieldProducer1";
 			fieldWarehouse1.AreaIndex = 6;
 			fieldWarehouse1.Caption = "Magazyn";
 			fieldWarehouse1.FieldName = "Warehouse";
-			((PivotGridFieldBase)fieldWarehouse1).Name = "fieldWarehouse1";
+			fieldWarehouse1.Name = "fieldWarehouse1";
 			fieldCustomerSymbol1.AreaIndex = 7;
 			fieldCustomerSymbol1.Caption = "Symbol płatnika";
 			fieldCustomerSymbol1.FieldName = "CustomerSymbol";
-			((PivotGridFieldBase)fieldCustomerSymbol1).Name = "fieldCustomerSymbol1";
+			fieldCustomerSymbol1.Name = "fieldCustomerSymbol1";
 			fieldCustomer1.Area = PivotArea.RowArea;
 			fieldCustomer1.AreaIndex = 0;
 			fieldCustomer1.Caption = "Nazwa płatnika";
 			fieldCustomer1.FieldName = "Customer";
-			((PivotGridFieldBase)fieldCustomer1).Name = "fieldCustomer1";
-			((PivotGridFieldBase)fieldCustomer1).Width = 124;
+			fieldCustomer1.Name = "fieldCustomer1";
+			fieldCustomer1.Width = 124;
 			fieldCustomerVatCode.AreaIndex = 9;
 			fieldCustomerVatCode.Caption = "NIP płatnika";
 			fieldCustomerVatCode.FieldName = "CustomerVatCode";
-			((PivotGridFieldBase)fieldCustomerVatCode).Name = "fieldCustomerVatCode";
+			fieldCustomerVatCode.Name = "fieldCustomerVatCode";
 			fieldCity1.AreaIndex = 13;
 			fieldCity1.Caption = "Miejscowość płatnika";
 			fieldCity1.FieldName = "City";
-			((PivotGridFieldBase)fieldCity1).Name = "fieldCity1";
+			fieldCity1.Name = "fieldCity1";
 			fieldVoivodship1.AreaIndex = 12;
 			fieldVoivodship1.Caption = "Województwo płatnika";
 			fieldVoivodship1.FieldName = "Voivodship";
-			((PivotGridFieldBase)fieldVoivodship1).Name = "fieldVoivodship1";
+			fieldVoivodship1.Name = "fieldVoivodship1";
 			fieldCountry1.AreaIndex = 10;
 			fieldCountry1.Caption = "Kraj płatnika";
 			fieldCountry1.FieldName = "Country";
-			((PivotGridFieldBase)fieldCountry1).Name = "fieldCountry1";
+			fieldCountry1.Name = "fieldCountry1";
 			fieldRegion1.AreaIndex = 11;
 			fieldRegion1.Caption = "Region płatnika";
 			fieldRegion1.FieldName = "Region";
-			((PivotGridFieldBase)fieldRegion1).Name = "fieldRegion1";
+			fieldRegion1.Name = "fieldRegion1";
 			fieldCustomerCategory.AreaIndex = 8;
 			fieldCustomerCategory.Caption = "Grupa płatnika";
 			fieldCustomerCategory.FieldName = "CustomerCategory";
-			((PivotGridFieldBase)fieldCustomerCategory).Name = "fieldCustomerCategory";
+			fieldCustomerCategory.Name = "fieldCustomerCategory";
 			fieldTrade1.AreaIndex = 14;
 			fieldTrade1.Caption = "Branża płatnika";
 			fieldTrade1.FieldName = "Trade";
-			((PivotGridFieldBase)fieldTrade1).Name = "fieldTrade1";
+			fieldTrade1.Name = "fieldTrade1";
 			fieldReceiverSymbol.AreaIndex = 16;
 			fieldReceiverSymbol.Caption = "Symbol odbiorcy";
 			fieldReceiverSymbol.FieldName = "ReceiverSymbol";
@@ -954,63 +947,63 @@ namespace BIAnalysisSales.View
 			fieldQuantity1.CellFormat.FormatString = "f3";
 			fieldQuantity1.CellFormat.FormatType = FormatType.Numeric;
 			fieldQuantity1.FieldName = "Quantity";
-			((PivotGridFieldBase)fieldQuantity1).Name = "fieldQuantity1";
+			fieldQuantity1.Name = "fieldQuantity1";
 			fieldQuantity1.ValueFormat.FormatString = "f3";
 			fieldQuantity1.ValueFormat.FormatType = FormatType.Numeric;
 			fieldMeasure1.AreaIndex = 27;
 			fieldMeasure1.Caption = "J.m.";
 			fieldMeasure1.FieldName = "Measure";
-			((PivotGridFieldBase)fieldMeasure1).Name = "fieldMeasure1";
+			fieldMeasure1.Name = "fieldMeasure1";
 			fieldNetValue1.Area = PivotArea.DataArea;
 			fieldNetValue1.AreaIndex = 0;
 			fieldNetValue1.Caption = "Netto";
 			fieldNetValue1.CellFormat.FormatString = "C2";
 			fieldNetValue1.CellFormat.FormatType = FormatType.Custom;
 			fieldNetValue1.FieldName = "NetValue";
-			((PivotGridFieldBase)fieldNetValue1).Name = "fieldNetValue1";
-			((PivotGridFieldBase)fieldNetValue1).Width = 36;
+			fieldNetValue1.Name = "fieldNetValue1";
+			fieldNetValue1.Width = 36;
 			fieldGrossValue1.Area = PivotArea.DataArea;
 			fieldGrossValue1.AreaIndex = 1;
 			fieldGrossValue1.Caption = "Brutto";
 			fieldGrossValue1.CellFormat.FormatString = "C2";
 			fieldGrossValue1.CellFormat.FormatType = FormatType.Custom;
 			fieldGrossValue1.FieldName = "GrossValue";
-			((PivotGridFieldBase)fieldGrossValue1).Name = "fieldGrossValue1";
-			((PivotGridFieldBase)fieldGrossValue1).Width = 39;
+			fieldGrossValue1.Name = "fieldGrossValue1";
+			fieldGrossValue1.Width = 39;
 			fieldWarehouseValue1.AreaIndex = 28;
 			fieldWarehouseValue1.Caption = "Wartość magazynowa";
 			fieldWarehouseValue1.CellFormat.FormatString = "C2";
 			fieldWarehouseValue1.CellFormat.FormatType = FormatType.Custom;
 			fieldWarehouseValue1.FieldName = "WarehouseValue";
-			((PivotGridFieldBase)fieldWarehouseValue1).Name = "fieldWarehouseValue1";
+			fieldWarehouseValue1.Name = "fieldWarehouseValue1";
 			fieldVAT.AreaIndex = 36;
 			fieldVAT.Caption = "VAT";
 			fieldVAT.CellFormat.FormatString = "c2";
 			fieldVAT.CellFormat.FormatType = FormatType.Numeric;
 			fieldVAT.FieldName = "VAT";
-			((PivotGridFieldBase)fieldVAT).Name = "fieldVAT";
+			fieldVAT.Name = "fieldVAT";
 			fieldProfit1.Area = PivotArea.DataArea;
 			fieldProfit1.AreaIndex = 2;
 			fieldProfit1.Caption = "Zysk";
 			fieldProfit1.CellFormat.FormatString = "C2";
 			fieldProfit1.CellFormat.FormatType = FormatType.Custom;
 			fieldProfit1.FieldName = "Profit";
-			((PivotGridFieldBase)fieldProfit1).Name = "fieldProfit1";
-			((PivotGridFieldBase)fieldProfit1).Width = 31;
+			fieldProfit1.Name = "fieldProfit1";
+			fieldProfit1.Width = 31;
 			fieldDate1.AreaIndex = 31;
 			fieldDate1.Caption = "Data";
 			fieldDate1.FieldName = "Date";
 			fieldDate1.ValueFormat.FormatString = "d";
 			fieldDate1.ValueFormat.FormatType = FormatType.DateTime;
-			((PivotGridFieldBase)fieldDate1).Name = "fieldDate1";
+			fieldDate1.Name = "fieldDate1";
 			fieldDocumentEngross1.AreaIndex = 29;
 			fieldDocumentEngross1.Caption = "Wystawił";
-			((PivotGridFieldBase)fieldDocumentEngross1).FieldName = "DocumentEngross";
+			fieldDocumentEngross1.FieldName = "DocumentEngross";
 			fieldDocumentEngross1.Name = "fieldDocumentEngross1";
 			fieldVatName1.AreaIndex = 37;
 			fieldVatName1.Caption = "Stawka VAT";
 			fieldVatName1.FieldName = "VatName";
-			((PivotGridFieldBase)fieldVatName1).Name = "fieldVatName1";
+			fieldVatName1.Name = "fieldVatName1";
 			fieldVatValue1.AreaIndex = 38;
 			fieldVatValue1.Caption = "Wartość stawki VAT";
 			fieldVatValue1.CellFormat.FormatString = "{0:f2} %";
@@ -1048,9 +1041,9 @@ namespace BIAnalysisSales.View
 			fieldDate.Caption = "Rok";
 			fieldDate.FieldName = "Date";
 			fieldDate.GroupInterval = PivotGroupInterval.DateYear;
-			((PivotGridFieldBase)fieldDate).Name = "fieldDate";
+			fieldDate.Name = "fieldDate";
 			fieldDate.UnboundFieldName = "fieldDate";
-			((PivotGridFieldBase)fieldDate).Width = 20;
+			fieldDate.Width = 20;
 			fieldDate2.AreaIndex = 34;
 			fieldDate2.Caption = "Miesiąc";
 			fieldDate2.FieldName = "Date";
@@ -1064,82 +1057,82 @@ namespace BIAnalysisSales.View
 			field.Caption = "Marża";
 			field.CellFormat.FormatString = "p2";
 			field.CellFormat.FormatType = FormatType.Numeric;
-			((PivotGridFieldBase)field).Name = "field";
+			field.Name = "field";
 			fieldReceiverSubgroupA.AreaIndex = 43;
 			fieldReceiverSubgroupA.Caption = "ReceiverSubgroupA";
 			fieldReceiverSubgroupA.FieldName = "ReceiverSubgroups.SubgroupA";
 			fieldReceiverSubgroupA.Name = "fieldReceiverSubgroupA";
-			((PivotGridFieldBase)fieldReceiverSubgroupA).Options.ShowInCustomizationForm = false;
+			fieldReceiverSubgroupA.Options.ShowInCustomizationForm = false;
 			fieldReceiverSubgroupB.AreaIndex = 44;
 			fieldReceiverSubgroupB.Caption = "ReceiverSubgroupB";
 			fieldReceiverSubgroupB.FieldName = "ReceiverSubgroups.SubgroupB";
 			fieldReceiverSubgroupB.Name = "fieldReceiverSubgroupB";
-			((PivotGridFieldBase)fieldReceiverSubgroupB).Options.ShowInCustomizationForm = false;
+			fieldReceiverSubgroupB.Options.ShowInCustomizationForm = false;
 			fieldReceiverSubgroupC.AreaIndex = 45;
 			fieldReceiverSubgroupC.Caption = "ReceiverSubgroupC";
 			fieldReceiverSubgroupC.FieldName = "ReceiverSubgroups.SubgroupC";
 			fieldReceiverSubgroupC.Name = "fieldReceiverSubgroupC";
-			((PivotGridFieldBase)fieldReceiverSubgroupC).Options.ShowInCustomizationForm = false;
+			fieldReceiverSubgroupC.Options.ShowInCustomizationForm = false;
 			fieldReceiverSubgroupD.AreaIndex = 46;
 			fieldReceiverSubgroupD.Caption = "ReceiverSubgroupD";
 			fieldReceiverSubgroupD.FieldName = "ReceiverSubgroups.SubgroupD";
 			fieldReceiverSubgroupD.Name = "fieldReceiverSubgroupD";
-			((PivotGridFieldBase)fieldReceiverSubgroupD).Options.ShowInCustomizationForm = false;
+			fieldReceiverSubgroupD.Options.ShowInCustomizationForm = false;
 			fieldReceiverSubgroupE.AreaIndex = 47;
 			fieldReceiverSubgroupE.Caption = "ReceiverSubgroupE";
 			fieldReceiverSubgroupE.FieldName = "ReceiverSubgroups.SubgroupE";
 			fieldReceiverSubgroupE.Name = "fieldReceiverSubgroupE";
-			((PivotGridFieldBase)fieldReceiverSubgroupE).Options.ShowInCustomizationForm = false;
+			fieldReceiverSubgroupE.Options.ShowInCustomizationForm = false;
 			fieldCustomerSubgroupA.AreaIndex = 48;
 			fieldCustomerSubgroupA.Caption = "CustomerSubgroupA";
 			fieldCustomerSubgroupA.FieldName = "CustomerSubgroups.SubgroupA";
 			fieldCustomerSubgroupA.Name = "fieldCustomerSubgroupA";
-			((PivotGridFieldBase)fieldCustomerSubgroupA).Options.ShowInCustomizationForm = false;
+			fieldCustomerSubgroupA.Options.ShowInCustomizationForm = false;
 			fieldCustomerSubgroupB.AreaIndex = 49;
 			fieldCustomerSubgroupB.Caption = "CustomerSubgroupB";
 			fieldCustomerSubgroupB.FieldName = "CustomerSubgroups.SubgroupB";
 			fieldCustomerSubgroupB.Name = "fieldCustomerSubgroupB";
-			((PivotGridFieldBase)fieldCustomerSubgroupB).Options.ShowInCustomizationForm = false;
+			fieldCustomerSubgroupB.Options.ShowInCustomizationForm = false;
 			fieldCustomerSubgroupC.AreaIndex = 50;
 			fieldCustomerSubgroupC.Caption = "CustomerSubgroupC";
 			fieldCustomerSubgroupC.FieldName = "CustomerSubgroups.SubgroupC";
 			fieldCustomerSubgroupC.Name = "fieldCustomerSubgroupC";
-			((PivotGridFieldBase)fieldCustomerSubgroupC).Options.ShowInCustomizationForm = false;
+			fieldCustomerSubgroupC.Options.ShowInCustomizationForm = false;
 			fieldCustomerSubgroupD.AreaIndex = 51;
 			fieldCustomerSubgroupD.Caption = "CustomerSubgroupD";
 			fieldCustomerSubgroupD.FieldName = "CustomerSubgroups.SubgroupD";
 			fieldCustomerSubgroupD.Name = "fieldCustomerSubgroupD";
-			((PivotGridFieldBase)fieldCustomerSubgroupD).Options.ShowInCustomizationForm = false;
+			fieldCustomerSubgroupD.Options.ShowInCustomizationForm = false;
 			fieldCustomerSubgroupE.AreaIndex = 52;
 			fieldCustomerSubgroupE.Caption = "CustomerSubgroupE";
 			fieldCustomerSubgroupE.FieldName = "CustomerSubgroups.SubgroupE";
 			fieldCustomerSubgroupE.Name = "fieldCustomerSubgroupE";
-			((PivotGridFieldBase)fieldCustomerSubgroupE).Options.ShowInCustomizationForm = false;
+			fieldCustomerSubgroupE.Options.ShowInCustomizationForm = false;
 			fieldProductSubgroupA.AreaIndex = 53;
 			fieldProductSubgroupA.Caption = "ProductSubgroupA";
 			fieldProductSubgroupA.FieldName = "ProductSubgroups.SubgroupA";
 			fieldProductSubgroupA.Name = "fieldProductSubgroupA";
-			((PivotGridFieldBase)fieldProductSubgroupA).Options.ShowInCustomizationForm = false;
+			fieldProductSubgroupA.Options.ShowInCustomizationForm = false;
 			fieldProductSubgroupB.AreaIndex = 54;
 			fieldProductSubgroupB.Caption = "ProductSubgroupB";
 			fieldProductSubgroupB.FieldName = "ProductSubgroups.SubgroupB";
 			fieldProductSubgroupB.Name = "fieldProductSubgroupB";
-			((PivotGridFieldBase)fieldProductSubgroupB).Options.ShowInCustomizationForm = false;
+			fieldProductSubgroupB.Options.ShowInCustomizationForm = false;
 			fieldProductSubgroupC.AreaIndex = 55;
 			fieldProductSubgroupC.Caption = "ProductSubgroupC";
 			fieldProductSubgroupC.FieldName = "ProductSubgroups.SubgroupC";
 			fieldProductSubgroupC.Name = "fieldProductSubgroupC";
-			((PivotGridFieldBase)fieldProductSubgroupC).Options.ShowInCustomizationForm = false;
+			fieldProductSubgroupC.Options.ShowInCustomizationForm = false;
 			fieldProductSubgroupD.AreaIndex = 56;
 			fieldProductSubgroupD.Caption = "ProductSubgroupD";
 			fieldProductSubgroupD.FieldName = "ProductSubgroups.SubgroupD";
 			fieldProductSubgroupD.Name = "fieldProductSubgroupD";
-			((PivotGridFieldBase)fieldProductSubgroupD).Options.ShowInCustomizationForm = false;
+			fieldProductSubgroupD.Options.ShowInCustomizationForm = false;
 			fieldProductSubgroupE.AreaIndex = 57;
 			fieldProductSubgroupE.Caption = "ProductSubgroupE";
 			fieldProductSubgroupE.FieldName = "ProductSubgroups.SubgroupE";
 			fieldProductSubgroupE.Name = "fieldProductSubgroupE";
-			((PivotGridFieldBase)fieldProductSubgroupE).Options.ShowInCustomizationForm = false;
+			fieldProductSubgroupE.Options.ShowInCustomizationForm = false;
 			fieldDocumentNumer.AreaIndex = 58;
 			fieldDocumentNumer.Caption = "Numer dokumentu";
 			fieldDocumentNumer.FieldName = "DocumentNumber";
@@ -1186,12 +1179,12 @@ namespace BIAnalysisSales.View
 			pivotGridField1.Caption = "Marża";
 			pivotGridField1.CellFormat.FormatString = "p2";
 			pivotGridField1.CellFormat.FormatType = FormatType.Numeric;
-			((PivotGridFieldBase)pivotGridField1).Name = "pivotGridField1";
+			pivotGridField1.Name = "pivotGridField1";
 			fieldDiscount.AreaIndex = 40;
 			fieldDiscount.Caption = "Rabat";
 			fieldDiscount.CellFormat.FormatString = "{0:f2} %";
 			fieldDiscount.CellFormat.FormatType = FormatType.Numeric;
-			((PivotGridFieldBase)fieldDiscount).Name = "fieldDiscount";
+			fieldDiscount.Name = "fieldDiscount";
 			AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
 			AutoScaleMode = AutoScaleMode.Font;
 			base.Margin = new Padding(3);
@@ -1201,18 +1194,18 @@ namespace BIAnalysisSales.View
 			((ISupportInitialize)chcChart).EndInit();
 			((ISupportInitialize)pgcAnalysisPivot).EndInit();
 			((ISupportInitialize)grpFilters).EndInit();
-			((Control)(object)grpFilters).ResumeLayout(false);
-			((Control)(object)grpFilters).PerformLayout();
+			grpFilters.ResumeLayout(false);
+			grpFilters.PerformLayout();
 			((ISupportInitialize)grpChart).EndInit();
-			((Control)(object)grpChart).ResumeLayout(false);
+			grpChart.ResumeLayout(false);
 			((ISupportInitialize)grpGrid).EndInit();
-			((Control)(object)grpGrid).ResumeLayout(false);
+			grpGrid.ResumeLayout(false);
 			((ISupportInitialize)frmSplit.Panel1).EndInit();
-			((Control)(object)frmSplit.Panel1).ResumeLayout(false);
+			frmSplit.Panel1.ResumeLayout(false);
 			((ISupportInitialize)frmSplit.Panel2).EndInit();
-			((Control)(object)frmSplit.Panel2).ResumeLayout(false);
+			frmSplit.Panel2.ResumeLayout(false);
 			((ISupportInitialize)frmSplit).EndInit();
-			((Control)(object)frmSplit).ResumeLayout(false);
+			frmSplit.ResumeLayout(false);
 			((ISupportInitialize)frmBasePanelBarManager).EndInit();
 			((ISupportInitialize)bsSales).EndInit();
 			((ISupportInitialize)epvError).EndInit();
