@@ -13,6 +13,7 @@ using elmeTia.Controls.Administration.View;
 using System.Data.SqlClient;
 using BIAnalysisCommon.Utilities;
 using BIAnalysisCommon.Business;
+using BIAnalysisCommon.Parameters;
 using System.IO;
 using System.Security.Cryptography;
 using System.Reflection;
@@ -72,21 +73,21 @@ namespace BIAnalysisCommon.View
         public override I_Bindable<Control> Bind()
         {
             return new Cl_ParameterBinder(Cl_Common.Parameters)
-                .Bind(frintTimeout, "pa_Timeout")
-                .Bind(frbitUseAttributeDescription, "pa_UseAttributeDescription")
-                .Bind(frbitUseAvaliableWarehouse, "pa_UseAvaliableWarehouse")
-                .Bind(frbitShowProductSymbol, "pa_ShowProductSymbol")
-                .Bind(frbitShowDeliverSymbol, "pa_ShowDeliverSymbol")
-                .Bind(frbitShowProductName, "pa_ShowProductName")
-                .Bind(frbitShowProductDescription, "pa_ShowProductDescription")
-                .Bind(frbitUseBasicUnitOfMeasure, "pa_UseBasicUnitOfMeasure")
-                .Bind(frbitUseDifferentServer, "pa_UseDifferentServer")
-                .Bind(frtxtServer, "pa_cnsServer")
-                .Bind(frtxtDatabase, "pa_cnsDatabase")
-                .Bind(frbitAuthentication, "pa_cnsAuthentication")
-                .Bind(frtxtUser, "pa_cnsUser")
-                .Bind(frtxtPassword, "pa_cnsPassword")
-                .Bind(frbitShowRelatedDocumentInfo, "pa_ShowRelatedDocumentInfo");
+                .Bind(frintTimeout, Cl_ParameterName.cnsTimeout)
+                .Bind(frbitUseAttributeDescription, Cl_ParameterName.cnsUseAttributeDescription)
+                .Bind(frbitUseAvaliableWarehouse, Cl_ParameterName.cnsUseAvaliableWarehouseOnly)
+                .Bind(frbitShowProductSymbol, Cl_ParameterName.cnsShowProductSymbol)
+                .Bind(frbitShowDeliverSymbol, Cl_ParameterName.cnsShowDeliverSymbol)
+                .Bind(frbitShowProductName, Cl_ParameterName.cnsShowProductName)
+                .Bind(frbitShowProductDescription, Cl_ParameterName.cnsShowProductDescription)
+                .Bind(frbitUseBasicUnitOfMeasure, Cl_ParameterName.cnsUseBasicUnitOfMeasure)
+                .Bind(frbitUseDifferentServer, Cl_ParameterName.cnsUseDifferentServer)
+                .Bind(frtxtServer, Cl_ParameterName.cnsServer)
+                .Bind(frtxtDatabase, Cl_ParameterName.cnsDatabase)
+                .Bind(frbitAuthentication, Cl_ParameterName.cnsAuthentication)
+                .Bind(frtxtUser, Cl_ParameterName.cnsUser)
+                .Bind(frtxtPassword, Cl_ParameterName.cnsPassword)
+                .Bind(frbitShowRelatedDocumentInfo, Cl_ParameterName.cnsShowRelatedDocumentInfo);
         }
         /// <inheritdoc/>
         protected override I_ErrorProvider<Control> CreateValidation()

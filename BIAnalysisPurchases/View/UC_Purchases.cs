@@ -2,6 +2,7 @@ namespace BIAnalysisPurchases.View
 {
     using BIAnalysisCommon;
     using BIAnalysisCommon.Business;
+    using BIAnalysisCommon.Parameters;
     using BIAnalysisCommon.Utilities;
     using BIAnalysisCommon.View;
     using BIAnalysisPurchases.Entity;
@@ -66,15 +67,15 @@ namespace BIAnalysisPurchases.View
         private void UpdateSubgroups()
         {
             var vrlOldConnection = Cl_Connection.ConnectionString;
-            var vrcConnectionCreator = new Cl_ConnectionCreator();
+            var vrlConnectionCreator = new Cl_ConnectionCreator();
 
-            var vrcSubiektNavireoDatabaseManager = new Cl_SubiektNavireoDatabaseManager(vrlOldConnection);
-            IEnumerable<Cl_Database> vrsDatabases = vrcSubiektNavireoDatabaseManager.GetDatabases(vrcSubiektNavireoDatabaseManager.SystemTypes);
+            var vrlDatabaseManager = new Cl_SubiektNavireoDatabaseManager(vrlOldConnection);
+            IEnumerable<Cl_Database> vrsDatabases = vrlDatabaseManager.GetDatabases(vrlDatabaseManager.SystemTypes);
 
             bool vrlBaseExists = false;
             bool vrlEmpty = false;
 
-            string vrsDatabase = Cl_Common.Parameters["pa_cnsDatabase"].ToString();
+            string vrsDatabase = Cl_Common.Parameters[Cl_ParameterName.cnsDatabase].ToString();
 
             if (vrsDatabase == string.Empty)
             {
@@ -82,19 +83,19 @@ namespace BIAnalysisPurchases.View
             }
             else
             {
-                foreach (Cl_Database vrcDatabase in vrsDatabases)
+                foreach (Cl_Database vrlDatabase in vrsDatabases)
                 {
-                    if (vrcDatabase.Name == vrsDatabase)
+                    if (vrlDatabase.Name == vrsDatabase)
                     {
                         vrlBaseExists = true;
                     }
                 }
             }
 
-            if (Convert.ToString(Cl_Common.Parameters["pa_cnsDatabase"]) != string.Empty && vrlBaseExists == true)
+            if (Convert.ToString(Cl_Common.Parameters[Cl_ParameterName.cnsDatabase]) != string.Empty && vrlBaseExists == true)
             {
                 Cl_Connection.Connection?.Dispose();
-                Cl_Connection.Connection = vrcConnectionCreator.GetNewOpenedConnection();
+                Cl_Connection.Connection = vrlConnectionCreator.GetNewOpenedConnection();
             }
             else if (!vrlEmpty)
             {
@@ -109,31 +110,31 @@ namespace BIAnalysisPurchases.View
                 {
                     switch (subgroup.Id)
                     {
-                        case 1:
+                        case (int)E_Subgroup.SubgroupA:
                             {
                                 this.HideField(this.fieldCustomerSubgroupA);
                                 break;
                             }
 
-                        case 2:
+                        case (int)E_Subgroup.SubgroupB:
                             {
                                 this.HideField(this.fieldCustomerSubgroupB);
                                 break;
                             }
 
-                        case 3:
+                        case (int)E_Subgroup.SubgroupC:
                             {
                                 this.HideField(this.fieldCustomerSubgroupC);
                                 break;
                             }
 
-                        case 4:
+                        case (int)E_Subgroup.SubgroupD:
                             {
                                 this.HideField(this.fieldCustomerSubgroupD);
                                 break;
                             }
 
-                        case 5:
+                        case (int)E_Subgroup.SubgroupE:
                             {
                                 this.HideField(this.fieldCustomerSubgroupE);
                                 break;
@@ -144,35 +145,35 @@ namespace BIAnalysisPurchases.View
 
                 switch (subgroup.Id)
                 {
-                    case 1:
+                    case (int)E_Subgroup.SubgroupA:
                         {
                             this.fieldCustomerSubgroupA.Caption = subgroup.Name;
                             this.ShowField(this.fieldCustomerSubgroupA);
                             break;
                         }
 
-                    case 2:
+                    case (int)E_Subgroup.SubgroupB:
                         {
                             this.fieldCustomerSubgroupB.Caption = subgroup.Name;
                             this.ShowField(this.fieldCustomerSubgroupB);
                             break;
                         }
 
-                    case 3:
+                    case (int)E_Subgroup.SubgroupC:
                         {
                             this.fieldCustomerSubgroupC.Caption = subgroup.Name;
                             this.ShowField(this.fieldCustomerSubgroupC);
                             break;
                         }
 
-                    case 4:
+                    case (int)E_Subgroup.SubgroupD:
                         {
                             this.fieldCustomerSubgroupD.Caption = subgroup.Name;
                             this.ShowField(this.fieldCustomerSubgroupD);
                             break;
                         }
 
-                    case 5:
+                    case (int)E_Subgroup.SubgroupE:
                         {
                             this.fieldCustomerSubgroupE.Caption = subgroup.Name;
                             this.ShowField(this.fieldCustomerSubgroupE);
@@ -189,31 +190,31 @@ namespace BIAnalysisPurchases.View
                 {
                     switch (subgroup.Id)
                     {
-                        case 1:
+                        case (int)E_Subgroup.SubgroupA:
                             {
                                 this.HideField(this.fieldProductSubgroupA);
                                 break;
                             }
 
-                        case 2:
+                        case (int)E_Subgroup.SubgroupB:
                             {
                                 this.HideField(this.fieldProductSubgroupB);
                                 break;
                             }
 
-                        case 3:
+                        case (int)E_Subgroup.SubgroupC:
                             {
                                 this.HideField(this.fieldProductSubgroupC);
                                 break;
                             }
 
-                        case 4:
+                        case (int)E_Subgroup.SubgroupD:
                             {
                                 this.HideField(this.fieldProductSubgroupD);
                                 break;
                             }
 
-                        case 5:
+                        case (int)E_Subgroup.SubgroupE:
                             {
                                 this.HideField(this.fieldProductSubgroupE);
                                 break;
@@ -224,35 +225,35 @@ namespace BIAnalysisPurchases.View
 
                 switch (subgroup.Id)
                 {
-                    case 1:
+                    case (int)E_Subgroup.SubgroupA:
                         {
                             this.fieldProductSubgroupA.Caption = subgroup.Name;
                             this.ShowField(this.fieldProductSubgroupA);
                             break;
                         }
 
-                    case 2:
+                    case (int)E_Subgroup.SubgroupB:
                         {
                             this.fieldProductSubgroupB.Caption = subgroup.Name;
                             this.ShowField(this.fieldProductSubgroupB);
                             break;
                         }
 
-                    case 3:
+                    case (int)E_Subgroup.SubgroupC:
                         {
                             this.fieldProductSubgroupC.Caption = subgroup.Name;
                             this.ShowField(this.fieldProductSubgroupC);
                             break;
                         }
 
-                    case 4:
+                    case (int)E_Subgroup.SubgroupD:
                         {
                             this.fieldProductSubgroupD.Caption = subgroup.Name;
                             this.ShowField(this.fieldProductSubgroupD);
                             break;
                         }
 
-                    case 5:
+                    case (int)E_Subgroup.SubgroupE:
                         {
                             this.fieldProductSubgroupE.Caption = subgroup.Name;
                             this.ShowField(this.fieldProductSubgroupE);
@@ -261,7 +262,7 @@ namespace BIAnalysisPurchases.View
                 }
             }
 
-            if (Convert.ToString(Cl_Common.Parameters["pa_cnsDatabase"]) != string.Empty)
+            if (Convert.ToString(Cl_Common.Parameters[Cl_ParameterName.cnsDatabase]) != string.Empty)
             {
                 Cl_Connection.ConnectionString = vrlOldConnection;
                 Cl_Connection.Connection?.Dispose();
@@ -335,31 +336,31 @@ namespace BIAnalysisPurchases.View
                 decimal vrlResult = 0;
                 int vrlCount = 0;
 
-                using (var vrcDrillDownDataSource = e.CreateDrillDownDataSource())
+                using (var vrlDrillDownDataSource = e.CreateDrillDownDataSource())
                 {
                     // Produkty
-                    List<ClE_Purchase> vrcSelectedPurchases = new List<ClE_Purchase>();
-                    foreach (PivotDrillDownDataRow row in vrcDrillDownDataSource)
+                    List<ClE_Purchase> vrlSelectedPurchases = new List<ClE_Purchase>();
+                    foreach (PivotDrillDownDataRow row in vrlDrillDownDataSource)
                     {
                         int index = row.ListSourceRowIndex;
 
                         ClE_Purchase vrlRow = DataSourcePurchases[index];
 
-                        vrcSelectedPurchases.Add(vrlRow);
+                        vrlSelectedPurchases.Add(vrlRow);
                     }
 
-                    var vrahProcessedId = new List<(int, int)>();
+                    var vrlProcessedIds = new List<(int, int)>();
 
                     // Petla po wszystkich produktach
-                    foreach (var vrlRow in vrcSelectedPurchases)
+                    foreach (var vrlRow in vrlSelectedPurchases)
                     {
                         // Jezeli produkt wystepuje wielokrotnie na tym samym dokumencie
-                        if (vrcSelectedPurchases.Where(x => x.ProductId == vrlRow.ProductId && x.DocumentId == vrlRow.DocumentId).Count() > 1)
+                        if (vrlSelectedPurchases.Where(x => x.ProductId == vrlRow.ProductId && x.DocumentId == vrlRow.DocumentId).Count() > 1)
                         {
-                            if (!vrahProcessedId.Contains((vrlRow.ProductId, vrlRow.DocumentId)))
+                            if (!vrlProcessedIds.Contains((vrlRow.ProductId, vrlRow.DocumentId)))
                             {
                                 // Pobranie wszystkich pozycji produktu z dokumentu
-                                IEnumerable<ClE_Purchase> products = vrcSelectedPurchases.Where(x => x.ProductId == vrlRow.ProductId && x.DocumentId == vrlRow.DocumentId);
+                                IEnumerable<ClE_Purchase> products = vrlSelectedPurchases.Where(x => x.ProductId == vrlRow.ProductId && x.DocumentId == vrlRow.DocumentId);
 
                                 // Pobranie wartosci ilosci i rabatow
                                 decimal vrlQuantity = products.Sum(x => x.Quantity);
@@ -369,7 +370,7 @@ namespace BIAnalysisPurchases.View
                                 vrlResult += (vrlDiscount / vrlQuantity);
                                 vrlCount += 1;
 
-                                vrahProcessedId.Add((vrlRow.ProductId, vrlRow.DocumentId));
+                                vrlProcessedIds.Add((vrlRow.ProductId, vrlRow.DocumentId));
                             }
                         }
                         else
@@ -407,14 +408,14 @@ namespace BIAnalysisPurchases.View
 
         private void UpdateAllowedAreas()
         {
-            foreach (PivotGridField vrcField in this.GroupingFieldsData)
+            foreach (PivotGridField vrlField in this.GroupingFieldsData)
             {
-                vrcField.AllowedAreas = PivotGridAllowedAreas.DataArea | PivotGridAllowedAreas.FilterArea;
+                vrlField.AllowedAreas = PivotGridAllowedAreas.DataArea | PivotGridAllowedAreas.FilterArea;
             }
 
-            foreach (PivotGridField vrcField in this.GroupingFieldsRowsCols)
+            foreach (PivotGridField vrlField in this.GroupingFieldsRowsCols)
             {
-                vrcField.AllowedAreas = PivotGridAllowedAreas.ColumnArea | PivotGridAllowedAreas.FilterArea
+                vrlField.AllowedAreas = PivotGridAllowedAreas.ColumnArea | PivotGridAllowedAreas.FilterArea
                     | PivotGridAllowedAreas.RowArea;
             }
         }

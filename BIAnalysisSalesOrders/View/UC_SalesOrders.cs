@@ -25,6 +25,7 @@ using elmeTia.Subgroup;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Controls;
 using BIAnalysisCommon.Business;
+using BIAnalysisCommon.Parameters;
 using System.Data.SqlClient;
 using elmeTia.Utilities;
 using elmeTia.Utilities.Parameter;
@@ -73,12 +74,12 @@ namespace BIAnalysisSalesOrders.View
 
         private void UpdateSubgroups()
         {
-            string cnsConnectionString = Cl_Connection.ConnectionString;
+            string vrlConnectionString = Cl_Connection.ConnectionString;
 
             Cl_ConnectionCreator clsConnectionCreator = new Cl_ConnectionCreator();
 
             Cl_SubiektNavireoDatabaseManager clsDatabaseManager = new Cl_SubiektNavireoDatabaseManager(
-                cnsConnectionString
+                vrlConnectionString
                 );
 
             IEnumerable<Cl_Database> vrlDatabases = clsDatabaseManager.GetDatabases(clsDatabaseManager.SystemTypes);
@@ -86,20 +87,20 @@ namespace BIAnalysisSalesOrders.View
             bool vrlDatabaseExists = false;
             bool vrlCnsDatabaseParamIsEmpty = false;
 
-            string cnsDatabaseName = Cl_Common.Parameters["pa_cnsDatabase"].ToString();
+            string vrlDatabaseName = Cl_Common.Parameters[Cl_ParameterName.cnsDatabase].ToString();
 
-            if (cnsDatabaseName == string.Empty)
+            if (vrlDatabaseName == string.Empty)
                 vrlCnsDatabaseParamIsEmpty = true;
             else
             {
                 foreach (Cl_Database clsDatabase in vrlDatabases)
                 {
-                    if (clsDatabase.Name == cnsDatabaseName)
+                    if (clsDatabase.Name == vrlDatabaseName)
                         vrlDatabaseExists = true;
                 }
             }
 
-            if (Convert.ToString(Cl_Common.Parameters["pa_cnsDatabase"]) != string.Empty && vrlDatabaseExists)
+            if (Convert.ToString(Cl_Common.Parameters[Cl_ParameterName.cnsDatabase]) != string.Empty && vrlDatabaseExists)
             {
                 Cl_Connection.Connection?.Dispose();
                 Cl_Connection.Connection = clsConnectionCreator.GetNewOpenedConnection();
@@ -118,23 +119,23 @@ namespace BIAnalysisSalesOrders.View
                 {
                     switch (clsCustomerSubgroup.Id)
                     {
-                        case 1:
+                        case (int)E_Subgroup.SubgroupA:
                             HideField(fieldCustomerSubgroupA);
                             HideField(fieldReceiverSubgroupA);
                             break;
-                        case 2:
+                        case (int)E_Subgroup.SubgroupB:
                             HideField(fieldCustomerSubgroupB);
                             HideField(fieldReceiverSubgroupB);
                             break;
-                        case 3:
+                        case (int)E_Subgroup.SubgroupC:
                             HideField(fieldCustomerSubgroupC);
                             HideField(fieldReceiverSubgroupC);
                             break;
-                        case 4:
+                        case (int)E_Subgroup.SubgroupD:
                             HideField(fieldCustomerSubgroupD);
                             HideField(fieldReceiverSubgroupD);
                             break;
-                        case 5:
+                        case (int)E_Subgroup.SubgroupE:
                             HideField(fieldCustomerSubgroupE);
                             HideField(fieldReceiverSubgroupE);
                             break;
@@ -144,31 +145,31 @@ namespace BIAnalysisSalesOrders.View
                 {
                     switch (clsCustomerSubgroup.Id)
                     {
-                        case 1:
+                        case (int)E_Subgroup.SubgroupA:
                             fieldCustomerSubgroupA.Caption = "P: " + clsCustomerSubgroup.Name;
                             fieldReceiverSubgroupA.Caption = "O: " + clsCustomerSubgroup.Name;
                             ShowField(fieldCustomerSubgroupA);
                             ShowField(fieldReceiverSubgroupA);
                             break;
-                        case 2:
+                        case (int)E_Subgroup.SubgroupB:
                             fieldCustomerSubgroupB.Caption = "P: " + clsCustomerSubgroup.Name;
                             fieldReceiverSubgroupB.Caption = "O: " + clsCustomerSubgroup.Name;
                             ShowField(fieldCustomerSubgroupB);
                             ShowField(fieldReceiverSubgroupB);
                             break;
-                        case 3:
+                        case (int)E_Subgroup.SubgroupC:
                             fieldCustomerSubgroupC.Caption = "P: " + clsCustomerSubgroup.Name;
                             fieldReceiverSubgroupC.Caption = "O: " + clsCustomerSubgroup.Name;
                             ShowField(fieldCustomerSubgroupC);
                             ShowField(fieldReceiverSubgroupC);
                             break;
-                        case 4:
+                        case (int)E_Subgroup.SubgroupD:
                             fieldCustomerSubgroupD.Caption = "P: " + clsCustomerSubgroup.Name;
                             fieldReceiverSubgroupD.Caption = "O: " + clsCustomerSubgroup.Name;
                             ShowField(fieldCustomerSubgroupD);
                             ShowField(fieldReceiverSubgroupD);
                             break;
-                        case 5:
+                        case (int)E_Subgroup.SubgroupE:
                             fieldCustomerSubgroupE.Caption = "P: " + clsCustomerSubgroup.Name;
                             fieldReceiverSubgroupE.Caption = "O: " + clsCustomerSubgroup.Name;
                             ShowField(fieldCustomerSubgroupE);
@@ -186,19 +187,19 @@ namespace BIAnalysisSalesOrders.View
                 {
                     switch (clsProductSubgroup.Id)
                     {
-                        case 1:
+                        case (int)E_Subgroup.SubgroupA:
                             HideField(fieldProductSubgroupA);
                             break;
-                        case 2:
+                        case (int)E_Subgroup.SubgroupB:
                             HideField(fieldProductSubgroupB);
                             break;
-                        case 3:
+                        case (int)E_Subgroup.SubgroupC:
                             HideField(fieldProductSubgroupC);
                             break;
-                        case 4:
+                        case (int)E_Subgroup.SubgroupD:
                             HideField(fieldProductSubgroupD);
                             break;
-                        case 5:
+                        case (int)E_Subgroup.SubgroupE:
                             HideField(fieldProductSubgroupE);
                             break;
                     }
@@ -207,23 +208,23 @@ namespace BIAnalysisSalesOrders.View
                 {
                     switch (clsProductSubgroup.Id)
                     {
-                        case 1:
+                        case (int)E_Subgroup.SubgroupA:
                             fieldProductSubgroupA.Caption = clsProductSubgroup.Name;
                             ShowField(fieldProductSubgroupA);
                             break;
-                        case 2:
+                        case (int)E_Subgroup.SubgroupB:
                             fieldProductSubgroupB.Caption = clsProductSubgroup.Name;
                             ShowField(fieldProductSubgroupB);
                             break;
-                        case 3:
+                        case (int)E_Subgroup.SubgroupC:
                             fieldProductSubgroupC.Caption = clsProductSubgroup.Name;
                             ShowField(fieldProductSubgroupC);
                             break;
-                        case 4:
+                        case (int)E_Subgroup.SubgroupD:
                             fieldProductSubgroupD.Caption = clsProductSubgroup.Name;
                             ShowField(fieldProductSubgroupD);
                             break;
-                        case 5:
+                        case (int)E_Subgroup.SubgroupE:
                             fieldProductSubgroupE.Caption = clsProductSubgroup.Name;
                             ShowField(fieldProductSubgroupE);
                             break;
@@ -231,11 +232,11 @@ namespace BIAnalysisSalesOrders.View
                 }
             }
 
-            if (Convert.ToString(Cl_Common.Parameters["pa_cnsDatabase"]) != string.Empty)
+            if (Convert.ToString(Cl_Common.Parameters[Cl_ParameterName.cnsDatabase]) != string.Empty)
             {
-                Cl_Connection.ConnectionString = cnsConnectionString;
+                Cl_Connection.ConnectionString = vrlConnectionString;
                 Cl_Connection.Connection?.Dispose();
-                Cl_Connection.Connection = new SqlConnection(cnsConnectionString);
+                Cl_Connection.Connection = new SqlConnection(vrlConnectionString);
                 Cl_Connection.Connection.Open();
             }
         }
@@ -409,7 +410,7 @@ namespace BIAnalysisSalesOrders.View
 
             epvError.ClearErrors();
 
-            if (frdatPeriod.PeriodType == 0)
+            if (frdatPeriod.PeriodType == elmeTia.Controls.PeriodEdit.Entity.E_Period.Nothing)
             {
                 validate = false;
                 this.epvError.SetError(frdatPeriod, "Proszę podać poprawną datę.", DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
@@ -424,7 +425,7 @@ namespace BIAnalysisSalesOrders.View
 
         #region Form
 
-        private void UC_OrdersSales_Load(object sender, EventArgs e)
+        private void UC_SalesOrders_Load(object sender, EventArgs e)
         {
             if (!Cl_Utilities.IsInDesignMode())
             {
@@ -1319,7 +1320,7 @@ namespace BIAnalysisSalesOrders.View
             this.Margin = new System.Windows.Forms.Padding(3);
             this.Name = "UC_SalesOrders";
             this.Size = new System.Drawing.Size(1008, 731);
-            this.Load += new System.EventHandler(this.UC_OrdersSales_Load);
+            this.Load += new System.EventHandler(this.UC_SalesOrders_Load);
             ((System.ComponentModel.ISupportInitialize)(this.chcChart)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pgcAnalysisPivot)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.grpFilters)).EndInit();

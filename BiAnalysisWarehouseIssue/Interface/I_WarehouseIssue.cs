@@ -7,6 +7,6 @@ namespace BiAnalysisWarehouseIssue.Interface
 {
     public interface I_WarehouseIssue : I_PivotChartAnalysis
     {
-        List<ClE_WarehouseIssue> SalesDataSource { get; set; }
+        List<ClE_WarehouseIssue> WarehouseIssueDataSource { get; set; }
     }
 }

@@ -47,7 +47,7 @@ namespace BiAnalysisWarehouseIssue.Presenter
                 rcUserId = Cl_ProgramProperties.User.Id;
             }
 
-            this.vrcView.SalesDataSource = new ClM_WarehouseIssue().LoadWarehouseIssue(vrpDateFrom,
+            this.vrcView.WarehouseIssueDataSource = new ClM_WarehouseIssue().LoadWarehouseIssue(vrpDateFrom,
                 vrpDateTo, Cl_ProgramParameters.UseBasicUnitOfMeasure, Cl_ProgramParameters.UseAttributeDescription,
                 rcUserId); 
         }

@@ -10,6 +10,7 @@ using DevExpress.XtraSplashScreen;
 using elmeTia.Controls.Loader.Utilities;
 using BIAnalysisCommon;
 using BIAnalysisCommon.Business;
+using BIAnalysisCommon.Parameters;
 using BiAnalysisWarehouseIssue.Entity;
 using BiAnalysisWarehouseIssue.Presenter;
 using BiAnalysisWarehouseIssue.Interface;
@@ -150,28 +151,28 @@ namespace BiAnalysisWarehouseIssue.View
 
         private void UpdateSubgroups()
         {
-            var subgrCString = Cl_Connection.ConnectionString;
+            var vrlConnectionString = Cl_Connection.ConnectionString;
             var localConnectionCreator = new Cl_ConnectionCreator();
             #region Zmienne
 
-            var vrlSEDatabaseManager = new Cl_SubiektNavireoDatabaseManager(subgrCString);
-            var vrlDatabase = vrlSEDatabaseManager.GetDatabases(vrlSEDatabaseManager.SystemTypes);            
+            var vrlSEDatabaseManager = new Cl_SubiektNavireoDatabaseManager(vrlConnectionString);
+            var vrlDatabases = vrlSEDatabaseManager.GetDatabases(vrlSEDatabaseManager.SystemTypes);            
             bool vrbDatabaseFound = false;
             bool vrbEmptyDatabase = false;
 
-            var vrsDatabase = Cl_Common.Parameters["pa_cnsDatabase"].ToString();
+            var vrsDatabase = Cl_Common.Parameters[Cl_ParameterName.cnsDatabase].ToString();
             #endregion              
 
             if (vrsDatabase == string.Empty)
                 vrbEmptyDatabase = true;
             else
-                foreach (var vrlDatabaseList in vrlDatabase)
+                foreach (var vrlDatabase in vrlDatabases)
                 {
-                    if (vrlDatabaseList.Name == vrsDatabase)
+                    if (vrlDatabase.Name == vrsDatabase)
                         vrbDatabaseFound = true;
                 }
 
-            if (Convert.ToString(Cl_Common.Parameters["pa_cnsDatabase"]) != string.Empty && vrbDatabaseFound == true)
+            if (Convert.ToString(Cl_Common.Parameters[Cl_ParameterName.cnsDatabase]) != string.Empty && vrbDatabaseFound == true)
             {
                 Cl_Connection.Connection?.Dispose();
                 Cl_Connection.Connection = localConnectionCreator.GetNewOpenedConnection();
@@ -186,19 +187,19 @@ namespace BiAnalysisWarehouseIssue.View
                 {
                     switch(vrlCustomerSubgroup.Id)
                     {
-                        case 1:
+                        case (int)E_Subgroup.SubgroupA:
                             HideField(fieldCustomerSubgroupA);
                             break;
-                        case 2:
+                        case (int)E_Subgroup.SubgroupB:
                             HideField(fieldCustomerSubgroupB);
                             break;
-                        case 3:
+                        case (int)E_Subgroup.SubgroupC:
                             HideField(fieldCustomerSubgroupC);
                             break;
-                        case 4:
+                        case (int)E_Subgroup.SubgroupD:
                             HideField(fieldCustomerSubgroupD);
                             break;
-                        case 5:
+                        case (int)E_Subgroup.SubgroupE:
                             HideField(fieldCustomerSubgroupE);
                             break;
                     }
@@ -207,23 +208,23 @@ namespace BiAnalysisWarehouseIssue.View
                 {
                     switch(vrlCustomerSubgroup.Id)
                     {
-                        case 1:
+                        case (int)E_Subgroup.SubgroupA:
                             fieldCustomerSubgroupA.Caption = "P: " + vrlCustomerSubgroup.Name;
                             ShowField(fieldCustomerSubgroupA);
                             break;
-                        case 2:
+                        case (int)E_Subgroup.SubgroupB:
                             fieldCustomerSubgroupB.Caption = "P: " + vrlCustomerSubgroup.Name;
                             ShowField(fieldCustomerSubgroupB);
                             break;
-                        case 3:
+                        case (int)E_Subgroup.SubgroupC:
                             fieldCustomerSubgroupC.Caption = "P: " + vrlCustomerSubgroup.Name;
                             ShowField(fieldCustomerSubgroupC);
                             break;
-                        case 4:
+                        case (int)E_Subgroup.SubgroupD:
                             fieldCustomerSubgroupD.Caption = "P: " + vrlCustomerSubgroup.Name;
                             ShowField(fieldCustomerSubgroupD);
                             break;
-                        case 5:
+                        case (int)E_Subgroup.SubgroupE:
                             fieldCustomerSubgroupE.Caption = "P: " + vrlCustomerSubgroup.Name;
                             ShowField(fieldCustomerSubgroupE);
                             break;
@@ -237,19 +238,19 @@ namespace BiAnalysisWarehouseIssue.View
                 {
                     switch(vrlProductSubgroup.Id)
                     {
-                        case 1:
+                        case (int)E_Subgroup.SubgroupA:
                             HideField(fieldProductSubgroupA);
                             break;
-                        case 2:
+                        case (int)E_Subgroup.SubgroupB:
                             HideField(fieldProductSubgroupB);
                             break;
-                        case 3:
+                        case (int)E_Subgroup.SubgroupC:
                             HideField(fieldProductSubgroupC);
                             break;
-                        case 4:
+                        case (int)E_Subgroup.SubgroupD:
                             HideField(fieldProductSubgroupD);
                             break;
-                        case 5:
+                        case (int)E_Subgroup.SubgroupE:
                             HideField(fieldProductSubgroupE);
                             break;
                     }
@@ -258,35 +259,34 @@ namespace BiAnalysisWarehouseIssue.View
                 {
                     switch(vrlProductSubgroup.Id)
                     {
-                        case 1:
+                        case (int)E_Subgroup.SubgroupA:
                             fieldProductSubgroupA.Caption = vrlProductSubgroup.Name;
                             ShowField(fieldProductSubgroupA);
                             break;
-                        case 2:
+                        case (int)E_Subgroup.SubgroupB:
                             fieldProductSubgroupB.Caption = vrlProductSubgroup.Name;
                             ShowField(fieldProductSubgroupB);
                             break;
-                        case 3:
+                        case (int)E_Subgroup.SubgroupC:
                             fieldProductSubgroupC.Caption = vrlProductSubgroup.Name;
                             ShowField(fieldProductSubgroupC);
                             break;
-                        case 4:
+                        case (int)E_Subgroup.SubgroupD:
                             fieldProductSubgroupD.Caption = vrlProductSubgroup.Name;
                             ShowField(fieldProductSubgroupD);
                             break;
-                        case 5:
+                        case (int)E_Subgroup.SubgroupE:
                             fieldProductSubgroupE.Caption = vrlProductSubgroup.Name;
                             ShowField(fieldProductSubgroupE);
                             break;
                     }
                 }
             }
-            if (Convert.ToString(Cl_Common.Parameters["pa_cnsDatabase"]) != string.Empty)
+            if (Convert.ToString(Cl_Common.Parameters[Cl_ParameterName.cnsDatabase]) != string.Empty)
             {
-                Cl_Connection.ConnectionString = subgrCString;
-                var cnnConnectionFalse = new SqlConnection(subgrCString);
+                Cl_Connection.ConnectionString = vrlConnectionString;
                 Cl_Connection.Connection?.Dispose();
-                Cl_Connection.Connection = cnnConnectionFalse;
+                Cl_Connection.Connection = new SqlConnection(vrlConnectionString);
                 Cl_Connection.Connection.Open();
             }
         }
@@ -309,17 +309,14 @@ namespace BiAnalysisWarehouseIssue.View
         {
             vrcPresenter.LoadWarehouseIssueData(DateFrom, DateTo);
             var vrlDocumentType = new List<int>();
-            var itmList = (List<object>)frintDocumentType.Properties.Items.GetCheckedValues();
-            
-            foreach (object itmSelectedItem in itmList)
+            foreach (object vrlCheckedValue in frintDocumentType.Properties.Items.GetCheckedValues())
             {
-                var itmID = Convert.ToInt32(itmSelectedItem);
-                vrlDocumentType.Add(itmID);
+                vrlDocumentType.Add(Convert.ToInt32(vrlCheckedValue));
             }
 
             try
             {
-                SalesDataSource = SalesDataSource.Where(l => vrlDocumentType.Contains(l.DocumentType)).ToList();
+                WarehouseIssueDataSource = WarehouseIssueDataSource.Where(l => vrlDocumentType.Contains(l.DocumentType)).ToList();
             }
             catch (Exception)
             {
@@ -335,9 +332,7 @@ namespace BiAnalysisWarehouseIssue.View
             epvError.ClearErrors();
 
             /* Walidacja Pól formularza oraz określenie komunikatów błędu w przypadku nie przejścia walidacji*/
-            var vrsRadBNFilter = frdatPeriod.PeriodType;
-
-            if (vrsRadBNFilter == 0)
+            if (frdatPeriod.PeriodType == elmeTia.Controls.PeriodEdit.Entity.E_Period.Nothing)
             {
                 vrbExecutable = false;
                 epvError.SetError(frdatPeriod, "Proszę podać poprawną datę.", DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
@@ -374,7 +369,7 @@ namespace BiAnalysisWarehouseIssue.View
 
         #region Properties
 
-        public List<ClE_WarehouseIssue> SalesDataSource
+        public List<ClE_WarehouseIssue> WarehouseIssueDataSource
         {
             set
             {
@@ -391,34 +386,32 @@ namespace BiAnalysisWarehouseIssue.View
 
         private void pgcAnalysisPivot_CustomSummary(object sender, PivotGridCustomSummaryEventArgs e)
         {
-            var srclarDrillRows = e.CreateDrillDownDataSource();
-            var Measures = new Dictionary<string, decimal>();
-            decimal Quantity = 0;
-            Quantity = 0;
-            for (var i = 0; i < srclarDrillRows.Count; i++)
+            var drillDownRows = e.CreateDrillDownDataSource();
+            var quantitiesByMeasure = new Dictionary<string, decimal>();
+            decimal quantityInBasicUnitOfMeasure = 0;
+            for (var i = 0; i < drillDownRows.Count; i++)
             {
-                var row = srclarDrillRows[i] as PivotDrillDownDataRow;
-                var measure = Convert.ToDecimal(row["Quantity"]);
-                var advetisingChannel = Convert.ToString(row["Measure"]);
-                var QuantityInBasicUnitOfMeasure = Convert.ToDecimal(row["QuantityInBasicUnitOfMeasure"]);
-                Quantity += QuantityInBasicUnitOfMeasure;
-                if (!Measures.ContainsKey(advetisingChannel))
+                var row = drillDownRows[i];
+                var quantity = Convert.ToDecimal(row["Quantity"]);
+                var measure = Convert.ToString(row["Measure"]);
+                quantityInBasicUnitOfMeasure += Convert.ToDecimal(row["QuantityInBasicUnitOfMeasure"]);
+                if (!quantitiesByMeasure.ContainsKey(measure))
                 {
-                    Measures.Add(advetisingChannel, measure);
+                    quantitiesByMeasure.Add(measure, quantity);
                 }
                 else
                 {
-                    Measures[advetisingChannel] = Measures[advetisingChannel] + measure;
+                    quantitiesByMeasure[measure] = quantitiesByMeasure[measure] + quantity;
                 }
             }
-            e.CustomValue = Quantity;
-            if (Measures.Count == 1)
+            e.CustomValue = quantityInBasicUnitOfMeasure;
+            if (quantitiesByMeasure.Count == 1)
             {
-                e.CustomValue = Measures.First().Value;
+                e.CustomValue = quantitiesByMeasure.First().Value;
             }
             else
             {
-                e.CustomValue = Quantity;
+                e.CustomValue = quantityInBasicUnitOfMeasure;
             }
         }
         #endregion

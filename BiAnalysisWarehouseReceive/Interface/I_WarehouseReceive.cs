@@ -6,6 +6,6 @@ namespace BiAnalysisWarehouseReceive.Interface
 {
     public interface I_WarehouseReceive : I_PivotChartAnalysis
     {
-        List<ClE_WarehouseReceive> SalesDataSource { set; get; }
+        List<ClE_WarehouseReceive> WarehouseReceiveDataSource { set; get; }
     }
 }

@@ -24,7 +24,7 @@ namespace BiAnalysisWarehouseReceive.Presenter
             {
                 vlpUserId = Cl_ProgramProperties.User.Id;
             }
-            vrcView.SalesDataSource = new ClM_WarehouseReceive().LoadWarehouseReceive(vrpDateFrom, vrpDateTo,
+            vrcView.WarehouseReceiveDataSource = new ClM_WarehouseReceive().LoadWarehouseReceive(vrpDateFrom, vrpDateTo,
                 Cl_ProgramParameters.UseAttributeDescription, vlpUserId);
         }
 

@@ -625,7 +625,7 @@ namespace BiAnalysisWarehouseReceive.View
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.Margin = new System.Windows.Forms.Padding(3, 3, 3, 3);
             this.Name = "UC_WarehouseReceive";
-            this.Load += new System.EventHandler(this.UC_Purchases_Load);
+            this.Load += new System.EventHandler(this.UC_WarehouseReceive_Load);
             this.Size = new System.Drawing.Size(1248, 556);
             ((System.ComponentModel.ISupportInitialize)(this.chcChart)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pgcAnalysisPivot)).EndInit();

@@ -1,5 +1,6 @@
 using BIAnalysisCommon;
 using BIAnalysisCommon.Business;
+using BIAnalysisCommon.Parameters;
 using BIAnalysisCommon.Utilities;
 using BiAnalysisWarehouseReceive.Entity;
 using BiAnalysisWarehouseReceive.Interface;
@@ -46,7 +47,7 @@ namespace BiAnalysisWarehouseReceive.View
         /// </summary>
         public void RefreshPivotData()
         {
-            this.LoadPurchasesData();
+            this.LoadWarehouseReceiveData();
         }
         /// <summary>
         /// Eksport danych
@@ -60,50 +61,50 @@ namespace BiAnalysisWarehouseReceive.View
         /// </summary>
         private void UpdateSubgroups()
         {
-            string vgStringConnection = Cl_Connection.ConnectionString;
+            string vrlConnectionString = Cl_Connection.ConnectionString;
 
             Cl_ConnectionCreator vrlConnectionCreator = new Cl_ConnectionCreator();
             Cl_SubiektNavireoDatabaseManager vrlDbManager = new Cl_SubiektNavireoDatabaseManager(Cl_Connection.ConnectionString);
-            var DbDatabases = vrlDbManager.GetDatabases(vrlDbManager.SystemTypes);
-            bool isExist = false;
-            string DatabaseName = Cl_Common.Parameters["pa_cnsDatabase"].ToString();
+            var vrlDatabases = vrlDbManager.GetDatabases(vrlDbManager.SystemTypes);
+            bool vrlDatabaseExists = false;
+            string vrlDatabaseName = Cl_Common.Parameters[Cl_ParameterName.cnsDatabase].ToString();
 
-            if (DatabaseName != string.Empty)
+            if (vrlDatabaseName != string.Empty)
             {
-                foreach (var db in DbDatabases)
+                foreach (var db in vrlDatabases)
                 {
-                    if (db.Name == DatabaseName)
+                    if (db.Name == vrlDatabaseName)
                     {
-                        isExist = true;
+                        vrlDatabaseExists = true;
                     }
                 }
             }
 
-            if (Convert.ToString(Cl_Common.Parameters["pa_cnsDatabase"]) != String.Empty & isExist)
+            if (Convert.ToString(Cl_Common.Parameters[Cl_ParameterName.cnsDatabase]) != String.Empty & vrlDatabaseExists)
             {
                 Cl_Connection.Connection?.Dispose();
                 Cl_Connection.Connection = vrlConnectionCreator.GetNewOpenedConnection();
             }
 
-            foreach (var vrE_Subgroup in Cl_SubgroupManager.CustomerSubgroupsGet())
+            foreach (var vrlSubgroup in Cl_SubgroupManager.CustomerSubgroupsGet())
             {
-                if (!vrE_Subgroup.Status)
+                if (!vrlSubgroup.Status)
                 {
-                    switch (vrE_Subgroup.Id)
+                    switch (vrlSubgroup.Id)
                     {
-                        case 1:
+                        case (int)E_Subgroup.SubgroupA:
                             this.HideField(this.fieldCustomerSubgroupA);
                             break;
-                        case 2:
+                        case (int)E_Subgroup.SubgroupB:
                             this.HideField(this.fieldCustomerSubgroupB);
                             break;
-                        case 3:
+                        case (int)E_Subgroup.SubgroupC:
                             this.HideField(this.fieldCustomerSubgroupC);
                             break;
-                        case 4:
+                        case (int)E_Subgroup.SubgroupD:
                             this.HideField(this.fieldCustomerSubgroupD);
                             break;
-                        case 5:
+                        case (int)E_Subgroup.SubgroupE:
                             this.HideField(this.fieldCustomerSubgroupE);
                             break;
                         default:
@@ -112,26 +113,26 @@ namespace BiAnalysisWarehouseReceive.View
                 }
                 else
                 {
-                    switch (vrE_Subgroup.Id)
+                    switch (vrlSubgroup.Id)
                     {
-                        case 1:
-                            this.fieldCustomerSubgroupA.Caption = vrE_Subgroup.Name;
+                        case (int)E_Subgroup.SubgroupA:
+                            this.fieldCustomerSubgroupA.Caption = vrlSubgroup.Name;
                             this.ShowField(this.fieldCustomerSubgroupA);
                             break;
-                        case 2:
-                            this.fieldCustomerSubgroupB.Caption = vrE_Subgroup.Name;
+                        case (int)E_Subgroup.SubgroupB:
+                            this.fieldCustomerSubgroupB.Caption = vrlSubgroup.Name;
                             this.ShowField(this.fieldCustomerSubgroupB);
                             break;
-                        case 3:
-                            this.fieldCustomerSubgroupC.Caption = vrE_Subgroup.Name;
+                        case (int)E_Subgroup.SubgroupC:
+                            this.fieldCustomerSubgroupC.Caption = vrlSubgroup.Name;
                             this.ShowField(this.fieldCustomerSubgroupC);
                             break;
-                        case 4:
-                            this.fieldCustomerSubgroupD.Caption = vrE_Subgroup.Name;
+                        case (int)E_Subgroup.SubgroupD:
+                            this.fieldCustomerSubgroupD.Caption = vrlSubgroup.Name;
                             this.ShowField(this.fieldCustomerSubgroupD);
                             break;
-                        case 5:
-                            this.fieldCustomerSubgroupE.Caption = vrE_Subgroup.Name;
+                        case (int)E_Subgroup.SubgroupE:
+                            this.fieldCustomerSubgroupE.Caption = vrlSubgroup.Name;
                             this.ShowField(this.fieldCustomerSubgroupE);
                             break;
                         default:
@@ -140,25 +141,25 @@ namespace BiAnalysisWarehouseReceive.View
                 }
             }
 
-            foreach (var vrE_Subgroup in Cl_SubgroupManager.ProductSubgroupsGet())
+            foreach (var vrlSubgroup in Cl_SubgroupManager.ProductSubgroupsGet())
             {
-                if (!vrE_Subgroup.Status)
+                if (!vrlSubgroup.Status)
                 {
-                    switch (vrE_Subgroup.Id)
+                    switch (vrlSubgroup.Id)
                     {
-                        case 1:
+                        case (int)E_Subgroup.SubgroupA:
                             this.HideField(this.fieldProductSubgroupA);
                             break;
-                        case 2:
+                        case (int)E_Subgroup.SubgroupB:
                             this.HideField(this.fieldProductSubgroupB);
                             break;
-                        case 3:
+                        case (int)E_Subgroup.SubgroupC:
                             this.HideField(this.fieldProductSubgroupC);
                             break;
-                        case 4:
+                        case (int)E_Subgroup.SubgroupD:
                             this.HideField(this.fieldProductSubgroupD);
                             break;
-                        case 5:
+                        case (int)E_Subgroup.SubgroupE:
                             this.HideField(this.fieldProductSubgroupE);
                             break;
                         default:
@@ -167,26 +168,26 @@ namespace BiAnalysisWarehouseReceive.View
                 }
                 else
                 {
-                    switch (vrE_Subgroup.Id)
+                    switch (vrlSubgroup.Id)
                     {
-                        case 1:
-                            this.fieldProductSubgroupA.Caption = vrE_Subgroup.Name;
+                        case (int)E_Subgroup.SubgroupA:
+                            this.fieldProductSubgroupA.Caption = vrlSubgroup.Name;
                             this.ShowField(this.fieldProductSubgroupA);
                             break;
-                        case 2:
-                            this.fieldProductSubgroupB.Caption = vrE_Subgroup.Name;
+                        case (int)E_Subgroup.SubgroupB:
+                            this.fieldProductSubgroupB.Caption = vrlSubgroup.Name;
                             this.ShowField(this.fieldProductSubgroupB);
                             break;
-                        case 3:
-                            this.fieldProductSubgroupC.Caption = vrE_Subgroup.Name;
+                        case (int)E_Subgroup.SubgroupC:
+                            this.fieldProductSubgroupC.Caption = vrlSubgroup.Name;
                             this.ShowField(this.fieldProductSubgroupC);
                             break;
-                        case 4:
-                            this.fieldProductSubgroupD.Caption = vrE_Subgroup.Name;
+                        case (int)E_Subgroup.SubgroupD:
+                            this.fieldProductSubgroupD.Caption = vrlSubgroup.Name;
                             this.ShowField(this.fieldProductSubgroupD);
                             break;
-                        case 5:
-                            this.fieldProductSubgroupE.Caption = vrE_Subgroup.Name;
+                        case (int)E_Subgroup.SubgroupE:
+                            this.fieldProductSubgroupE.Caption = vrlSubgroup.Name;
                             this.ShowField(this.fieldProductSubgroupE);
                             break;
                         default:
@@ -195,11 +196,11 @@ namespace BiAnalysisWarehouseReceive.View
                 }
             }
 
-            if (Convert.ToString(Cl_Common.Parameters["pa_cnsDatabase"]) != String.Empty)
+            if (Convert.ToString(Cl_Common.Parameters[Cl_ParameterName.cnsDatabase]) != String.Empty)
             {
-                Cl_Connection.ConnectionString = vgStringConnection;
+                Cl_Connection.ConnectionString = vrlConnectionString;
                 Cl_Connection.Connection?.Dispose();
-                Cl_Connection.Connection = new SqlConnection(vgStringConnection);
+                Cl_Connection.Connection = new SqlConnection(vrlConnectionString);
                 Cl_Connection.Connection.Open();
             }
         }
@@ -221,7 +222,7 @@ namespace BiAnalysisWarehouseReceive.View
         /// <summary>
         /// Wczytuje dane zestawienia przyjęć magazynowych
         /// </summary>
-        private void LoadPurchasesData()
+        private void LoadWarehouseReceiveData()
         {
             try
             {
@@ -269,7 +270,7 @@ namespace BiAnalysisWarehouseReceive.View
             }
             try
             {
-                SalesDataSource = SalesDataSource.Where(ss => vrlDocumentType.Contains(ss.DocumentTypeValue)).ToList();
+                WarehouseReceiveDataSource = WarehouseReceiveDataSource.Where(ss => vrlDocumentType.Contains(ss.DocumentTypeValue)).ToList();
 
             }
             catch
@@ -283,24 +284,24 @@ namespace BiAnalysisWarehouseReceive.View
         /// <returns> Zwraca true, jeżeli wszystkie pola formularza są poprawne, w przeciwnym wypadku false.</returns>
         private bool ValidateForm()
         {
-            bool vmBoInputIsValid = true;
+            bool vrlInputIsValid = true;
 
             epvError.ClearErrors();
 
-            if (frdatPeriod.PeriodType == 0)
+            if (frdatPeriod.PeriodType == elmeTia.Controls.PeriodEdit.Entity.E_Period.Nothing)
             {
-                vmBoInputIsValid = false;
+                vrlInputIsValid = false;
                 epvError.SetError(this.frdatPeriod, "Proszę podać poprawną datę.", DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
                 epvError.SetIconAlignment(this.frdatPeriod, ErrorIconAlignment.MiddleRight);
             }
-            return vmBoInputIsValid;
+            return vrlInputIsValid;
         }
         /// <summary>
         /// Załadowanie danych UC
         /// </summary>
         /// <param name="sender"> Kontoler który wywołuje zdarzenie</param>
         /// <param name="e">Argumenty zdarzenia</param>
-        private void UC_Purchases_Load(object sender, EventArgs e)
+        private void UC_WarehouseReceive_Load(object sender, EventArgs e)
         {
             if (!Cl_Utilities.IsInDesignMode())
             {
@@ -322,12 +323,12 @@ namespace BiAnalysisWarehouseReceive.View
         /// <param name="e"> Argumenty zdarzenia</param>
         private void btnLoadData_Click(object sender, EventArgs e)
         {
-            this.LoadPurchasesData();
+            this.LoadWarehouseReceiveData();
         }
         /// <summary>
         /// Lista przyjęć magazynowych
         /// </summary>
-        public List<ClE_WarehouseReceive> SalesDataSource
+        public List<ClE_WarehouseReceive> WarehouseReceiveDataSource
         {
             get
             {

@@ -189,11 +189,11 @@ namespace BIAnalysis.Tests
             AssertAnUnsetPeriodIsRefused(lclPanel, "bsWarehouseReceive", 10);
 
             Cl_Panels.Load(lclPanel, new DateTime(2026, 1, 1), new DateTime(2026, 12, 31));
-            Assert.Equal(new[] { 9, 9, 10, 10, 12, 35 }, lclPanel.SalesDataSource.Select(l => l.DocumentTypeValue).OrderBy(l => l).ToArray());
+            Assert.Equal(new[] { 9, 9, 10, 10, 12, 35 }, lclPanel.WarehouseReceiveDataSource.Select(l => l.DocumentTypeValue).OrderBy(l => l).ToArray());
 
             Cl_Panels.Member<CheckedComboBoxEdit>(lclPanel, "frintDocumentType").EditValue = "9, 12, 35";
             Cl_Panels.Load(lclPanel, new DateTime(2026, 1, 1), new DateTime(2026, 12, 31));
-            Assert.Equal(new[] { 9, 9, 12, 35 }, lclPanel.SalesDataSource.Select(l => l.DocumentTypeValue).OrderBy(l => l).ToArray());
+            Assert.Equal(new[] { 9, 9, 12, 35 }, lclPanel.WarehouseReceiveDataSource.Select(l => l.DocumentTypeValue).OrderBy(l => l).ToArray());
             AssertTheReportServerIsLoadedFromAndReleased(lclPanel);
             Cl_Panels.Close(lclPanel);
         }
@@ -221,7 +221,7 @@ namespace BIAnalysis.Tests
             AssertAnUnsetPeriodIsRefused(lclPanel, "bsWarehouseIssue", 11);
 
             Cl_Panels.Load(lclPanel, new DateTime(2026, 1, 1), new DateTime(2026, 1, 31));
-            Assert.Contains(lclPanel.SalesDataSource, l => l.Measure == "worek" && l.Quantity == 20m);
+            Assert.Contains(lclPanel.WarehouseIssueDataSource, l => l.Measure == "worek" && l.Quantity == 20m);
 
             Cl_Common.Parameters[Cl_ParameterName.cnsUseBasicUnitOfMeasure] = true;
             try
@@ -232,8 +232,8 @@ namespace BIAnalysis.Tests
             {
                 Cl_Common.Parameters[Cl_ParameterName.cnsUseBasicUnitOfMeasure] = false;
             }
-            Assert.Contains(lclPanel.SalesDataSource, l => l.Measure == "kg" && l.Quantity == 500m);
-            Assert.Equal(2, lclPanel.SalesDataSource.Count);
+            Assert.Contains(lclPanel.WarehouseIssueDataSource, l => l.Measure == "kg" && l.Quantity == 500m);
+            Assert.Equal(2, lclPanel.WarehouseIssueDataSource.Count);
             AssertTheReportServerIsLoadedFromAndReleased(lclPanel);
             Cl_Panels.Close(lclPanel);
         }
