@@ -13,7 +13,7 @@ namespace BIAnalysisCommon.Parameters
 
         protected override void Init()
         {
-            base.InitParam(Cl_ParameterName.cnsTimeout, (int)10, E_DefaultValueType.Application, Cl_ParameterDescription.cnsTimeout);
+            base.InitParam(Cl_ParameterName.cnsTimeout, 10, E_DefaultValueType.Application, Cl_ParameterDescription.cnsTimeout);
             base.InitParam(Cl_ParameterName.cnsUseAttributeDescription, false, E_DefaultValueType.Application, Cl_ParameterDescription.cnsUseAttributeDescription);
             base.InitParam(Cl_ParameterName.cnsUseAvaliableWarehouseOnly, false, E_DefaultValueType.Application, Cl_ParameterDescription.cnsUseAvaliableWarehouseOnly);
             base.InitParam(Cl_ParameterName.cnsShowProductDescription, false, E_DefaultValueType.Application, Cl_ParameterDescription.cnsShowProductDescription);

@@ -146,29 +146,29 @@ namespace BIAnalysisCommon.View
         {
             try
             {
-                Cl_CreateString cl_CreateString = new Cl_CreateString();
-                SqlConnection serverConnection = new SqlConnection(cl_CreateString.GetConnectionString());
+                Cl_CreateString lclCreateString = new Cl_CreateString();
+                SqlConnection serverConnection = new SqlConnection(lclCreateString.GetConnectionString());
                 SqlCommand command = serverConnection.CreateCommand();
                 command.CommandType = System.Data.CommandType.Text;
                 serverConnection.Open();
 
-                string assembyLocation = Assembly.GetExecutingAssembly().CodeBase;
-                UriBuilder uri = new UriBuilder(assembyLocation);
-                assembyLocation = Uri.UnescapeDataString(uri.Path);
+                string assemblyLocation = Assembly.GetExecutingAssembly().CodeBase;
+                UriBuilder uri = new UriBuilder(assemblyLocation);
+                assemblyLocation = Uri.UnescapeDataString(uri.Path);
 
-                string[] scriptFiles = new string[] { "elmeTia - BIAnalysisS.sql", "elmeTia - GetReleatedDocuments_L2S.sql", "elmeTia - " +
-                    "SalesS.sql", "elmeTia - WarehouseIssueS.sql", "elmeTia - WarehouseReceiveS.sql", "elmeTia - " +
-                    "PurchasesS.sql", "elmeTia - AccountingS.sql", "ElmeTia - zzf_bia_GetReleatedOrdersNrS.sql", 
+                string[] scriptFiles = new string[] { "elmeTia - BIAnalysisS.sql", "elmeTia - GetReleatedDocuments_L2S.sql",
+                    "elmeTia - SalesS.sql", "elmeTia - WarehouseIssueS.sql", "elmeTia - WarehouseReceiveS.sql",
+                    "elmeTia - PurchasesS.sql", "elmeTia - AccountingS.sql", "ElmeTia - zzf_bia_GetReleatedOrdersNrS.sql", 
                     "ElmeTia - zzf_bia_GetReleatedOrdersOrgNrS.sql", "ElmeTia - GetReleatedOrdersDateS.sql", 
                     "elmeTia - ProductStockS.sql", "elmeTia - SalesOrdersS.sql"};
                 foreach (string scriptFile in scriptFiles)
                 {                    
-                    command.CommandText = DecryptFile(Path.Combine(Path.GetDirectoryName(assembyLocation), scriptFile));                    
+                    command.CommandText = DecryptFile(Path.Combine(Path.GetDirectoryName(assemblyLocation), scriptFile));                    
                     command.ExecuteNonQuery();
                 }
 
                 //scrypty dla klientow
-                var fileName = Path.Combine(Path.GetDirectoryName(assembyLocation), "ClientS.sql");
+                var fileName = Path.Combine(Path.GetDirectoryName(assemblyLocation), "ClientS.sql");
                 if (File.Exists(fileName))
                 {
                     var script = DecryptFile(fileName);
@@ -181,10 +181,10 @@ namespace BIAnalysisCommon.View
                     if (sqlCommand.Contains("tb_psg_ProductSubgroup") || 
                         sqlCommand.Contains("tb_cat_Supergroup") || sqlCommand.Contains("tb_dep_DepartmentData"))
                     {
-                        SqlCommand cmmnd = serverConnection.CreateCommand();
-                        cmmnd.CommandType = System.Data.CommandType.Text;
-                        cmmnd.CommandText = sqlCommand;
-                        cmmnd.ExecuteNonQuery();
+                        SqlCommand lclCommand = serverConnection.CreateCommand();
+                        lclCommand.CommandType = System.Data.CommandType.Text;
+                        lclCommand.CommandText = sqlCommand;
+                        lclCommand.ExecuteNonQuery();
                     }
                 }                
             }
@@ -259,8 +259,8 @@ namespace BIAnalysisCommon.View
                 {
                     throw new ArgumentException("Nieprawidłowa nazwa bazy danych serwera raportów.", error);
                 }
-                ClM_Administration cl_ClM_Administration = new ClM_Administration();
-                return cl_ClM_Administration.GetCompanyVATNumber(serverConnection).Equals(cl_ClM_Administration.GetCompanyVATNumber(Cl_Connection.Connection));
+                ClM_Administration lclAdministration = new ClM_Administration();
+                return lclAdministration.GetCompanyVATNumber(serverConnection).Equals(lclAdministration.GetCompanyVATNumber(Cl_Connection.Connection));
             }
         }
         /// <summary>

@@ -16,14 +16,14 @@ namespace BIAnalysisCommon.View
     public partial class UC_Analysis : elmeTia.Controls.FormManager.View.UC_Panel,
         elmeTia.Controls.FormManager.Interface.I_Panel
     {
-        #region CustomFidls
+        #region CustomFields
 
         /// <summary>
         /// Prezenter modułu
         /// </summary>
         private ClP_Analysis vrcUCAnalysisPresenter = null;
 
-        #endregion CustomFidls
+        #endregion CustomFields
 
         /// <summary>
         /// Konstruktor obsługi kontrolki z inicjacją prezentera

@@ -228,7 +228,7 @@ namespace BIAnalysisCommon.View
             pgcAnalysisPivot.OptionsChartDataSource.ProvideRowGrandTotals = true;
             pgcAnalysisPivot.OptionsChartDataSource.ProvideRowTotals = true;
             pgcAnalysisPivot.OptionsDataField.RowHeaderWidth = 125;
-            pgcAnalysisPivot.OptionsFilterPopup.ToolbarButtons = (DevExpress.XtraPivotGrid.FilterPopupToolbarButtons)51;
+            pgcAnalysisPivot.OptionsFilterPopup.ToolbarButtons = FilterPopupToolbarButtons.ShowOnlyAvailableItems | FilterPopupToolbarButtons.ShowNewValues | FilterPopupToolbarButtons.RadioMode | FilterPopupToolbarButtons.InvertFilter;
             pgcAnalysisPivot.OptionsPrint.PrintFilterHeaders = DevExpress.Utils.DefaultBoolean.False;
             pgcAnalysisPivot.OptionsView.RowTreeOffset = 30;
             pgcAnalysisPivot.OptionsView.RowTreeWidth = 600;

@@ -24,9 +24,9 @@ namespace BIAnalysisPurchases.Business
             }
 
             //Open the connection
-            using (Cl_Connection lcConnection1 = new Cl_Connection())
+            using (Cl_Connection lcConnection = new Cl_Connection())
             {
-                return ClM_Purchases.sp_bia_Purchases(lcConnection1.GetConnection(), vrpDateFrom, vrpDateTo, vrpUseSubgroupDescription, vrpUserId);
+                return ClM_Purchases.sp_bia_Purchases(lcConnection.GetConnection(), vrpDateFrom, vrpDateTo, vrpUseSubgroupDescription, vrpUserId);
             }
         }
 
@@ -56,31 +56,31 @@ namespace BIAnalysisPurchases.Business
             ClE_Purchase lcPurchase = null;
 
             SqlCommand lcCommand = null;
-            SqlParameter lcParameter = null;
+            SqlParameter lcParameterDateFrom = null;
 
             lcCommand = new SqlCommand();
             lcCommand.CommandTimeout = Cl_ProgramParameters.Timeout;
             lcCommand.CommandText = "sp_bia_Purchases";
             lcCommand.CommandType = CommandType.StoredProcedure;
 
-            lcParameter = new SqlParameter("@DateFrom", SqlDbType.DateTime);
-            lcParameter.Direction = ParameterDirection.Input;
+            lcParameterDateFrom = new SqlParameter("@DateFrom", SqlDbType.DateTime);
+            lcParameterDateFrom.Direction = ParameterDirection.Input;
 
-            SqlParameter lcParameter2 = new SqlParameter("@DateTo", SqlDbType.DateTime);
-            lcParameter2.Direction = ParameterDirection.Input;
+            SqlParameter lcParameterDateTo = new SqlParameter("@DateTo", SqlDbType.DateTime);
+            lcParameterDateTo.Direction = ParameterDirection.Input;
 
-            SqlParameter lcParameter3 = new SqlParameter("@UserId", SqlDbType.Int);
-            lcParameter3.Direction = ParameterDirection.Input;
+            SqlParameter lcParameterUserId = new SqlParameter("@UserId", SqlDbType.Int);
+            lcParameterUserId.Direction = ParameterDirection.Input;
 
-            lcCommand.Parameters.Add(lcParameter);
-            lcCommand.Parameters.Add(lcParameter2);
-            lcCommand.Parameters.Add(lcParameter3);
+            lcCommand.Parameters.Add(lcParameterDateFrom);
+            lcCommand.Parameters.Add(lcParameterDateTo);
+            lcCommand.Parameters.Add(lcParameterUserId);
 
             lcCommand.Connection = vrpConnection;
 
-            lcParameter.Value = vrpDateFrom;
-            lcParameter2.Value = vrpDateTo;
-            lcParameter3.Value = vrpUserId;
+            lcParameterDateFrom.Value = vrpDateFrom;
+            lcParameterDateTo.Value = vrpDateTo;
+            lcParameterUserId.Value = vrpUserId;
 
             using (SqlDataReader lcReader = lcCommand.ExecuteReader())
             {

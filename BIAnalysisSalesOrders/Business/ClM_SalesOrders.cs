@@ -41,8 +41,8 @@ namespace BIAnalysisSalesOrders.Business
         public static List<ClE_SalesOrder> sp_bia_SalesOrders(SqlConnection vrpConnection, DateTime vrpDateFrom, DateTime vrpDateTo,
             bool vrpUseSubgroupDescription, int vrpUserId)
         {
-            List<ClE_SalesOrder> lclbusinessData = new List<ClE_SalesOrder>();
-            ClE_SalesOrder lclbusinessRow = null;
+            List<ClE_SalesOrder> lclSalesOrders = new List<ClE_SalesOrder>();
+            ClE_SalesOrder lclSalesOrder = null;
             Dictionary<int, string> lclDocumentStatusesDictionary = new Dictionary<int, string>();
             lclDocumentStatusesDictionary.Add(2, "Unieważniony");
             lclDocumentStatusesDictionary.Add(5, "Zamówienie nie zrealizowane");
@@ -73,184 +73,184 @@ namespace BIAnalysisSalesOrders.Business
             {
                 while (lclReader.Read())
                 {
-                    lclbusinessRow = new ClE_SalesOrder();
+                    lclSalesOrder = new ClE_SalesOrder();
                     if (lclReader["DocumentId"] != DBNull.Value)
-                        lclbusinessRow.DocumentId = Convert.ToInt32(lclReader["DocumentId"]);
+                        lclSalesOrder.DocumentId = Convert.ToInt32(lclReader["DocumentId"]);
                     if (lclReader["DocumentNumber"] != DBNull.Value)
-                        lclbusinessRow.DocumentNumber = Convert.ToString(lclReader["DocumentNumber"]);
+                        lclSalesOrder.DocumentNumber = Convert.ToString(lclReader["DocumentNumber"]);
                     if (lclReader["DocumentStatus"] != DBNull.Value)
                     {
-                        lclbusinessRow.DocumentStatus = Convert.ToInt32(lclReader["DocumentStatus"]);
-                        lclbusinessRow.DocumentStatusName = lclDocumentStatusesDictionary[lclbusinessRow.DocumentStatus];
+                        lclSalesOrder.DocumentStatus = Convert.ToInt32(lclReader["DocumentStatus"]);
+                        lclSalesOrder.DocumentStatusName = lclDocumentStatusesDictionary[lclSalesOrder.DocumentStatus];
                     }
                     if (lclReader["ProductSymbol"] != DBNull.Value)
                     {
                         if (BIAnalysisCommon.Parameters.Cl_ProgramParameters.ShowProductSymbol)
-                            lclbusinessRow.ProductSymbol = Convert.ToString(lclReader["ProductSymbol"]);
+                            lclSalesOrder.ProductSymbol = Convert.ToString(lclReader["ProductSymbol"]);
                         else
-                            lclbusinessRow.ProductSymbol = string.Empty;
+                            lclSalesOrder.ProductSymbol = string.Empty;
                     }
                     if (lclReader["ProductName"] != DBNull.Value)
                     {
                         if (BIAnalysisCommon.Parameters.Cl_ProgramParameters.ShowProductName)
-                            lclbusinessRow.ProductName = Convert.ToString(lclReader["ProductName"]);
+                            lclSalesOrder.ProductName = Convert.ToString(lclReader["ProductName"]);
                         else
-                            lclbusinessRow.ProductName = string.Empty;
+                            lclSalesOrder.ProductName = string.Empty;
                     }
                     if (lclReader["ProductDescription"] != DBNull.Value)
-                        lclbusinessRow.ProductDescription = Convert.ToString(lclReader["ProductDescription"]);
+                        lclSalesOrder.ProductDescription = Convert.ToString(lclReader["ProductDescription"]);
                     if (lclReader["ProductGroupName"] != DBNull.Value)
-                        lclbusinessRow.ProductGroupName = Convert.ToString(lclReader["ProductGroupName"]);
+                        lclSalesOrder.ProductGroupName = Convert.ToString(lclReader["ProductGroupName"]);
                     if (lclReader["ProductSuperGroupName"] != DBNull.Value)
-                        lclbusinessRow.ProductSuperGroupName = Convert.ToString(lclReader["ProductSuperGroupName"]);
+                        lclSalesOrder.ProductSuperGroupName = Convert.ToString(lclReader["ProductSuperGroupName"]);
                     if (lclReader["ProducerSymbol"] != DBNull.Value)
-                        lclbusinessRow.ProducerSymbol = Convert.ToString(lclReader["ProducerSymbol"]);
+                        lclSalesOrder.ProducerSymbol = Convert.ToString(lclReader["ProducerSymbol"]);
                     if (lclReader["ProducerName"] != DBNull.Value)
-                        lclbusinessRow.ProducerName = Convert.ToString(lclReader["ProducerName"]);
+                        lclSalesOrder.ProducerName = Convert.ToString(lclReader["ProducerName"]);
                     if (lclReader["CustomerSymbol"] != DBNull.Value)
-                        lclbusinessRow.CustomerSymbol = Convert.ToString(lclReader["CustomerSymbol"]);
+                        lclSalesOrder.CustomerSymbol = Convert.ToString(lclReader["CustomerSymbol"]);
                     if (lclReader["CustomerName"] != DBNull.Value)
-                        lclbusinessRow.CustomerName = Convert.ToString(lclReader["CustomerName"]);
+                        lclSalesOrder.CustomerName = Convert.ToString(lclReader["CustomerName"]);
                     if (lclReader["CustomerNIP"] != DBNull.Value)
-                        lclbusinessRow.CustomerNIP = Convert.ToString(lclReader["CustomerNIP"]);
+                        lclSalesOrder.CustomerNIP = Convert.ToString(lclReader["CustomerNIP"]);
                     if (lclReader["CustomerCity"] != DBNull.Value)
-                        lclbusinessRow.CustomerCity = Convert.ToString(lclReader["CustomerCity"]);
+                        lclSalesOrder.CustomerCity = Convert.ToString(lclReader["CustomerCity"]);
                     if (lclReader["CustomerVoi"] != DBNull.Value)
-                        lclbusinessRow.CustomerVoi = Convert.ToString(lclReader["CustomerVoi"]);
+                        lclSalesOrder.CustomerVoi = Convert.ToString(lclReader["CustomerVoi"]);
                     if (lclReader["CustomerCountry"] != DBNull.Value)
-                        lclbusinessRow.CustomerCountry = Convert.ToString(lclReader["CustomerCountry"]);
+                        lclSalesOrder.CustomerCountry = Convert.ToString(lclReader["CustomerCountry"]);
                     if (lclReader["CustomerRegion"] != DBNull.Value)
-                        lclbusinessRow.CustomerRegion = Convert.ToString(lclReader["CustomerRegion"]);
+                        lclSalesOrder.CustomerRegion = Convert.ToString(lclReader["CustomerRegion"]);
                     if (lclReader["CustomerGroup"] != DBNull.Value)
-                        lclbusinessRow.CustomerGroup = Convert.ToString(lclReader["CustomerGroup"]);
+                        lclSalesOrder.CustomerGroup = Convert.ToString(lclReader["CustomerGroup"]);
                     if (lclReader["CustomerTrade"] != DBNull.Value)
-                        lclbusinessRow.CustomerTrade = Convert.ToString(lclReader["CustomerTrade"]);
+                        lclSalesOrder.CustomerTrade = Convert.ToString(lclReader["CustomerTrade"]);
                     if (lclReader["CustomerAttendant"] != DBNull.Value)
-                        lclbusinessRow.CustomerAttendant = Convert.ToString(lclReader["CustomerAttendant"]);
+                        lclSalesOrder.CustomerAttendant = Convert.ToString(lclReader["CustomerAttendant"]);
                     if (lclReader["ReceiverSymbol"] != DBNull.Value)
-                        lclbusinessRow.ReceiverSymbol = Convert.ToString(lclReader["ReceiverSymbol"]);
+                        lclSalesOrder.ReceiverSymbol = Convert.ToString(lclReader["ReceiverSymbol"]);
                     if (lclReader["ReceiverName"] != DBNull.Value)
-                        lclbusinessRow.ReceiverName = Convert.ToString(lclReader["ReceiverName"]);
+                        lclSalesOrder.ReceiverName = Convert.ToString(lclReader["ReceiverName"]);
                     if (lclReader["ReceiverNIP"] != DBNull.Value)
-                        lclbusinessRow.ReceiverNIP = Convert.ToString(lclReader["ReceiverNIP"]);
+                        lclSalesOrder.ReceiverNIP = Convert.ToString(lclReader["ReceiverNIP"]);
                     if (lclReader["ReceiverCity"] != DBNull.Value)
-                        lclbusinessRow.ReceiverCity = Convert.ToString(lclReader["ReceiverCity"]);
+                        lclSalesOrder.ReceiverCity = Convert.ToString(lclReader["ReceiverCity"]);
                     if (lclReader["ReceiverVoi"] != DBNull.Value)
-                        lclbusinessRow.ReceiverVoi = Convert.ToString(lclReader["ReceiverVoi"]);
+                        lclSalesOrder.ReceiverVoi = Convert.ToString(lclReader["ReceiverVoi"]);
                     if (lclReader["ReceiverCountry"] != DBNull.Value)
-                        lclbusinessRow.ReceiverCountry = Convert.ToString(lclReader["ReceiverCountry"]);
+                        lclSalesOrder.ReceiverCountry = Convert.ToString(lclReader["ReceiverCountry"]);
                     if (lclReader["ReceiverRegion"] != DBNull.Value)
-                        lclbusinessRow.ReceiverRegion = Convert.ToString(lclReader["ReceiverRegion"]);
+                        lclSalesOrder.ReceiverRegion = Convert.ToString(lclReader["ReceiverRegion"]);
                     if (lclReader["ReceiverGroup"] != DBNull.Value)
-                        lclbusinessRow.ReceiverGroup = Convert.ToString(lclReader["ReceiverGroup"]);
+                        lclSalesOrder.ReceiverGroup = Convert.ToString(lclReader["ReceiverGroup"]);
                     if (lclReader["ReceiverTrade"] != DBNull.Value)
-                        lclbusinessRow.ReceiverTrade = Convert.ToString(lclReader["ReceiverTrade"]);
+                        lclSalesOrder.ReceiverTrade = Convert.ToString(lclReader["ReceiverTrade"]);
                     if (lclReader["ReceiverAttendant"] != DBNull.Value)
-                        lclbusinessRow.ReceiverAttendant = Convert.ToString(lclReader["ReceiverAttendant"]);
+                        lclSalesOrder.ReceiverAttendant = Convert.ToString(lclReader["ReceiverAttendant"]);
                     if (lclReader["PositionQuantity"] != DBNull.Value)
-                        lclbusinessRow.PositionQuantity = Convert.ToDecimal(lclReader["PositionQuantity"]);
+                        lclSalesOrder.PositionQuantity = Convert.ToDecimal(lclReader["PositionQuantity"]);
                     if (lclReader["PostionNetPrice"] != DBNull.Value)
-                        lclbusinessRow.PostionNetPrice = Convert.ToDecimal(lclReader["PostionNetPrice"]);
+                        lclSalesOrder.PostionNetPrice = Convert.ToDecimal(lclReader["PostionNetPrice"]);
                     if (lclReader["PostionGrossPrice"] != DBNull.Value)
-                        lclbusinessRow.PostionGrossPrice = Convert.ToDecimal(lclReader["PostionGrossPrice"]);
+                        lclSalesOrder.PostionGrossPrice = Convert.ToDecimal(lclReader["PostionGrossPrice"]);
                     if (lclReader["PositionUnit"] != DBNull.Value)
-                        lclbusinessRow.PositionUnit = Convert.ToString(lclReader["PositionUnit"]);
+                        lclSalesOrder.PositionUnit = Convert.ToString(lclReader["PositionUnit"]);
                     if (lclReader["PositionDiscount"] != DBNull.Value)
-                        lclbusinessRow.PositionDiscount = Convert.ToDecimal(lclReader["PositionDiscount"]);
+                        lclSalesOrder.PositionDiscount = Convert.ToDecimal(lclReader["PositionDiscount"]);
                     if (lclReader["DocumentIssuer"] != DBNull.Value)
-                        lclbusinessRow.DocumentIssuer = Convert.ToString(lclReader["DocumentIssuer"]);
+                        lclSalesOrder.DocumentIssuer = Convert.ToString(lclReader["DocumentIssuer"]);
                     if (lclReader["DocumentDate"] != DBNull.Value)
-                        lclbusinessRow.DocumentDate = Convert.ToDateTime(lclReader["DocumentDate"]);
+                        lclSalesOrder.DocumentDate = Convert.ToDateTime(lclReader["DocumentDate"]);
                     if (lclReader["WarehouseValue"] != DBNull.Value)
-                        lclbusinessRow.WarehouseValue = Convert.ToDecimal(lclReader["WarehouseValue"]);
+                        lclSalesOrder.WarehouseValue = Convert.ToDecimal(lclReader["WarehouseValue"]);
                     if (lclReader["Vat"] != DBNull.Value)
-                        lclbusinessRow.Vat = Convert.ToDecimal(lclReader["Vat"]);
+                        lclSalesOrder.Vat = Convert.ToDecimal(lclReader["Vat"]);
                     if (lclReader["VatName"] != DBNull.Value)
-                        lclbusinessRow.VatName = Convert.ToString(lclReader["VatName"]);
+                        lclSalesOrder.VatName = Convert.ToString(lclReader["VatName"]);
                     if (lclReader["VatRate"] != DBNull.Value)
-                        lclbusinessRow.VatRate = Convert.ToDecimal(lclReader["VatRate"]);
+                        lclSalesOrder.VatRate = Convert.ToDecimal(lclReader["VatRate"]);
                     if (lclReader["DocumentCategory"] != DBNull.Value)
-                        lclbusinessRow.DocumentCategory = Convert.ToString(lclReader["DocumentCategory"]);
+                        lclSalesOrder.DocumentCategory = Convert.ToString(lclReader["DocumentCategory"]);
                     if (lclReader["WarehouseName"] != DBNull.Value)
-                        lclbusinessRow.WarehouseName = Convert.ToString(lclReader["WarehouseName"]);
+                        lclSalesOrder.WarehouseName = Convert.ToString(lclReader["WarehouseName"]);
                     if (lclReader["Department"] != DBNull.Value)
-                        lclbusinessRow.Department = Convert.ToString(lclReader["Department"]);
+                        lclSalesOrder.Department = Convert.ToString(lclReader["Department"]);
                     if (!vrpUseSubgroupDescription)
                     {
                         if (lclReader["psn1"] != DBNull.Value)
-                            lclbusinessRow.ProductSubgroups.SubgroupA = Convert.ToString(lclReader["psn1"]);
+                            lclSalesOrder.ProductSubgroups.SubgroupA = Convert.ToString(lclReader["psn1"]);
                         if (lclReader["psn2"] != DBNull.Value)
-                            lclbusinessRow.ProductSubgroups.SubgroupB = Convert.ToString(lclReader["psn2"]);
+                            lclSalesOrder.ProductSubgroups.SubgroupB = Convert.ToString(lclReader["psn2"]);
                         if (lclReader["psn3"] != DBNull.Value)
-                            lclbusinessRow.ProductSubgroups.SubgroupC = Convert.ToString(lclReader["psn3"]);
+                            lclSalesOrder.ProductSubgroups.SubgroupC = Convert.ToString(lclReader["psn3"]);
                         if (lclReader["psn4"] != DBNull.Value)
-                            lclbusinessRow.ProductSubgroups.SubgroupD = Convert.ToString(lclReader["psn4"]);
+                            lclSalesOrder.ProductSubgroups.SubgroupD = Convert.ToString(lclReader["psn4"]);
                         if (lclReader["psn5"] != DBNull.Value)
-                            lclbusinessRow.ProductSubgroups.SubgroupE = Convert.ToString(lclReader["psn5"]);
+                            lclSalesOrder.ProductSubgroups.SubgroupE = Convert.ToString(lclReader["psn5"]);
 
                         if (lclReader["csn1"] != DBNull.Value)
-                            lclbusinessRow.CustomerSubgroups.SubgroupA = Convert.ToString(lclReader["csn1"]);
+                            lclSalesOrder.CustomerSubgroups.SubgroupA = Convert.ToString(lclReader["csn1"]);
                         if (lclReader["csn2"] != DBNull.Value)
-                            lclbusinessRow.CustomerSubgroups.SubgroupB = Convert.ToString(lclReader["csn2"]);
+                            lclSalesOrder.CustomerSubgroups.SubgroupB = Convert.ToString(lclReader["csn2"]);
                         if (lclReader["csn3"] != DBNull.Value)
-                            lclbusinessRow.CustomerSubgroups.SubgroupC = Convert.ToString(lclReader["csn3"]);
+                            lclSalesOrder.CustomerSubgroups.SubgroupC = Convert.ToString(lclReader["csn3"]);
                         if (lclReader["csn4"] != DBNull.Value)
-                            lclbusinessRow.CustomerSubgroups.SubgroupD = Convert.ToString(lclReader["csn4"]);
+                            lclSalesOrder.CustomerSubgroups.SubgroupD = Convert.ToString(lclReader["csn4"]);
                         if (lclReader["csn5"] != DBNull.Value)
-                            lclbusinessRow.CustomerSubgroups.SubgroupE = Convert.ToString(lclReader["csn5"]);
+                            lclSalesOrder.CustomerSubgroups.SubgroupE = Convert.ToString(lclReader["csn5"]);
 
                         if (lclReader["rsn1"] != DBNull.Value)
-                            lclbusinessRow.ReceiverSubgroups.SubgroupA = Convert.ToString(lclReader["rsn1"]);
+                            lclSalesOrder.ReceiverSubgroups.SubgroupA = Convert.ToString(lclReader["rsn1"]);
                         if (lclReader["rsn2"] != DBNull.Value)
-                            lclbusinessRow.ReceiverSubgroups.SubgroupB = Convert.ToString(lclReader["rsn2"]);
+                            lclSalesOrder.ReceiverSubgroups.SubgroupB = Convert.ToString(lclReader["rsn2"]);
                         if (lclReader["rsn3"] != DBNull.Value)
-                            lclbusinessRow.ReceiverSubgroups.SubgroupC = Convert.ToString(lclReader["rsn3"]);
+                            lclSalesOrder.ReceiverSubgroups.SubgroupC = Convert.ToString(lclReader["rsn3"]);
                         if (lclReader["rsn4"] != DBNull.Value)
-                            lclbusinessRow.ReceiverSubgroups.SubgroupD = Convert.ToString(lclReader["rsn4"]);
+                            lclSalesOrder.ReceiverSubgroups.SubgroupD = Convert.ToString(lclReader["rsn4"]);
                         if (lclReader["rsn5"] != DBNull.Value)
-                            lclbusinessRow.ReceiverSubgroups.SubgroupE = Convert.ToString(lclReader["rsn5"]);
+                            lclSalesOrder.ReceiverSubgroups.SubgroupE = Convert.ToString(lclReader["rsn5"]);
                     }
                     else
                     {
                         if (lclReader["psd1"] != DBNull.Value)
-                            lclbusinessRow.ProductSubgroups.SubgroupA = Convert.ToString(lclReader["psd1"]);
+                            lclSalesOrder.ProductSubgroups.SubgroupA = Convert.ToString(lclReader["psd1"]);
                         if (lclReader["psd2"] != DBNull.Value)
-                            lclbusinessRow.ProductSubgroups.SubgroupB = Convert.ToString(lclReader["psd2"]);
+                            lclSalesOrder.ProductSubgroups.SubgroupB = Convert.ToString(lclReader["psd2"]);
                         if (lclReader["psd3"] != DBNull.Value)
-                            lclbusinessRow.ProductSubgroups.SubgroupC = Convert.ToString(lclReader["psd3"]);
+                            lclSalesOrder.ProductSubgroups.SubgroupC = Convert.ToString(lclReader["psd3"]);
                         if (lclReader["psd4"] != DBNull.Value)
-                            lclbusinessRow.ProductSubgroups.SubgroupD = Convert.ToString(lclReader["psd4"]);
+                            lclSalesOrder.ProductSubgroups.SubgroupD = Convert.ToString(lclReader["psd4"]);
                         if (lclReader["psd5"] != DBNull.Value)
-                            lclbusinessRow.ProductSubgroups.SubgroupE = Convert.ToString(lclReader["psd5"]);
+                            lclSalesOrder.ProductSubgroups.SubgroupE = Convert.ToString(lclReader["psd5"]);
 
                         if (lclReader["csd1"] != DBNull.Value)
-                            lclbusinessRow.CustomerSubgroups.SubgroupA = Convert.ToString(lclReader["csd1"]);
+                            lclSalesOrder.CustomerSubgroups.SubgroupA = Convert.ToString(lclReader["csd1"]);
                         if (lclReader["csd2"] != DBNull.Value)
-                            lclbusinessRow.CustomerSubgroups.SubgroupB = Convert.ToString(lclReader["csd2"]);
+                            lclSalesOrder.CustomerSubgroups.SubgroupB = Convert.ToString(lclReader["csd2"]);
                         if (lclReader["csd3"] != DBNull.Value)
-                            lclbusinessRow.CustomerSubgroups.SubgroupC = Convert.ToString(lclReader["csd3"]);
+                            lclSalesOrder.CustomerSubgroups.SubgroupC = Convert.ToString(lclReader["csd3"]);
                         if (lclReader["csd4"] != DBNull.Value)
-                            lclbusinessRow.CustomerSubgroups.SubgroupD = Convert.ToString(lclReader["csd4"]);
+                            lclSalesOrder.CustomerSubgroups.SubgroupD = Convert.ToString(lclReader["csd4"]);
                         if (lclReader["csd5"] != DBNull.Value)
-                            lclbusinessRow.CustomerSubgroups.SubgroupE = Convert.ToString(lclReader["csd5"]);
+                            lclSalesOrder.CustomerSubgroups.SubgroupE = Convert.ToString(lclReader["csd5"]);
 
                         if (lclReader["rsd1"] != DBNull.Value)
-                            lclbusinessRow.ReceiverSubgroups.SubgroupA = Convert.ToString(lclReader["rsd1"]);
+                            lclSalesOrder.ReceiverSubgroups.SubgroupA = Convert.ToString(lclReader["rsd1"]);
                         if (lclReader["rsd2"] != DBNull.Value)
-                            lclbusinessRow.ReceiverSubgroups.SubgroupB = Convert.ToString(lclReader["rsd2"]);
+                            lclSalesOrder.ReceiverSubgroups.SubgroupB = Convert.ToString(lclReader["rsd2"]);
                         if (lclReader["rsd3"] != DBNull.Value)
-                            lclbusinessRow.ReceiverSubgroups.SubgroupC = Convert.ToString(lclReader["rsd3"]);
+                            lclSalesOrder.ReceiverSubgroups.SubgroupC = Convert.ToString(lclReader["rsd3"]);
                         if (lclReader["rsd4"] != DBNull.Value)
-                            lclbusinessRow.ReceiverSubgroups.SubgroupD = Convert.ToString(lclReader["rsd4"]);
+                            lclSalesOrder.ReceiverSubgroups.SubgroupD = Convert.ToString(lclReader["rsd4"]);
                         if (lclReader["rsd5"] != DBNull.Value)
-                            lclbusinessRow.ReceiverSubgroups.SubgroupE = Convert.ToString(lclReader["rsd5"]);
+                            lclSalesOrder.ReceiverSubgroups.SubgroupE = Convert.ToString(lclReader["rsd5"]);
                     }
 
-                    lclbusinessData.Add(lclbusinessRow);
+                    lclSalesOrders.Add(lclSalesOrder);
                 }
                 lclReader.Close();
             }
-            return lclbusinessData;
+            return lclSalesOrders;
         }
     }
 }
