@@ -8,8 +8,8 @@ namespace BIAnalysisCommon.Utilities
     {
         public SqlConnection GetNewOpenedConnection()
         {
-            Cl_CreateString clConnectionString = new Cl_CreateString();
-            SqlConnection sqlNewConnection = new SqlConnection(clConnectionString.GetConnectionString());
+            Cl_CreateString lclCreateString = new Cl_CreateString();
+            SqlConnection sqlNewConnection = new SqlConnection(lclCreateString.GetConnectionString());
             sqlNewConnection.Open();
             sqlNewConnection.Execute("SET ARITHABORT ON");
 

@@ -5,11 +5,11 @@ namespace BIAnalysisCommon.Utilities
     public class Cl_CreateString
     {
         #region Methods
-        public string GenerateNewConnectionString(string vrpServer, string vrpDataBase, string vrpUser, string vrpPassword, bool vrlAuthentication)
+        public string GenerateNewConnectionString(string vrpServer, string vrpDataBase, string vrpUser, string vrpPassword, bool vrpAuthentication)
         {
             string result = string.Empty;
 
-            if (vrlAuthentication == false)
+            if (vrpAuthentication == false)
             {
                 if (vrpPassword == string.Empty)
                 {

@@ -193,9 +193,9 @@ namespace DevExpress.XtraEditors
         public int ImageIndex { get; set; }
     }
 
-    /// <summary>Base of the editors' buttons; in this stand-in only the button derives from it.</summary>
-    public class BaseControl : Button
+    public class SimpleButton : Button
     {
+        private readonly ImageOptions vrcImageOptions = new ImageOptions();
         private readonly ToolTip vrcToolTip = new ToolTip();
         private string vrcToolTipText;
 
@@ -204,11 +204,6 @@ namespace DevExpress.XtraEditors
             get { return vrcToolTipText; }
             set { vrcToolTipText = value; vrcToolTip.SetToolTip(this, value); }
         }
-    }
-
-    public class SimpleButton : BaseControl
-    {
-        private readonly ImageOptions vrcImageOptions = new ImageOptions();
 
         public ImageOptions ImageOptions
         {

@@ -58,7 +58,7 @@ namespace DevExpress.XtraPivotGrid
         public DefaultBoolean PopupExcelFilterImmediateUpdate { get; set; } = DefaultBoolean.Default;
     }
 
-    public class PivotGridFieldBase : Component
+    public class PivotGridField : Component
     {
         internal PivotGridControl Owner;
         private PivotArea vrcArea = PivotArea.FilterArea;
@@ -74,10 +74,6 @@ namespace DevExpress.XtraPivotGrid
         public PivotArea Area { get { return vrcArea; } set { vrcArea = value; Owner?.RefreshData(); } }
         public int AreaIndex { get { return vrcAreaIndex; } set { vrcAreaIndex = value; Owner?.RefreshData(); } }
         public bool Visible { get { return vrcVisible; } set { vrcVisible = value; Owner?.RefreshData(); } }
-    }
-
-    public class PivotGridField : PivotGridFieldBase
-    {
         public PivotGridAllowedAreas AllowedAreas { get; set; }
         public PivotGroupInterval GroupInterval { get; set; }
         public PivotSummaryType SummaryType { get; set; }
@@ -227,8 +223,6 @@ namespace DevExpress.XtraPivotGrid
         public int RowTreeWidth { get; set; }
     }
 
-    public class PivotGridOptionsViewBase : PivotOptions { }
-
     public class PivotGridControl : Control, ISupportInitialize, IPrintable
     {
         private const string cnsTotal = "Suma końcowa";
@@ -287,7 +281,7 @@ namespace DevExpress.XtraPivotGrid
         public PivotOptions OptionsDataField { get; } = new PivotOptions();
         public PivotOptions OptionsFilterPopup { get; } = new PivotOptions();
         public PivotOptions OptionsPrint { get; } = new PivotOptions();
-        public PivotGridOptionsViewBase OptionsView { get; } = new PivotGridOptionsViewBase();
+        public PivotOptions OptionsView { get; } = new PivotOptions();
 
         /// <summary>The cells of the last refresh, totals included.</summary>
         public List<PivotCell> Cells { get; } = new List<PivotCell>();
