@@ -63,19 +63,20 @@ namespace BIAnalysisCommon.Presenter
 
         private static void ShowPrintPreview(IPrintable vrpControl)
         {
-            PrintableComponentLink lclLink = new PrintableComponentLink(new PrintingSystem());
+            using (PrintingSystem lclPrintingSystem = new PrintingSystem())
+            using (PrintableComponentLink lclLink = new PrintableComponentLink(lclPrintingSystem))
             {
                 lclLink.Component = vrpControl;
                 lclLink.Landscape = true;
                 lclLink.PaperKind = PaperKind.A4;
-            }
 
-            lclLink.CreateDocument();
+                lclLink.CreateDocument();
 
-            PrintPreviewRibbonFormEx lclPreviewDialog = new PrintPreviewRibbonFormEx();
-            {
-                lclPreviewDialog.PrintingSystem = lclLink.PrintingSystem;
-                lclPreviewDialog.ShowDialog();
+                using (PrintPreviewRibbonFormEx lclPreviewDialog = new PrintPreviewRibbonFormEx())
+                {
+                    lclPreviewDialog.PrintingSystem = lclLink.PrintingSystem;
+                    lclPreviewDialog.ShowDialog();
+                }
             }
         }
 

@@ -28,7 +28,6 @@ namespace BIAnalysisCommon.Utilities
                 "elmeTia - WarehouseReceiveS.sql",
                 "elmeTia - PurchasesS.sql",
                 "elmeTia - AccountingS.sql",
-                "elmeTia - AccountingS.sql",
                 "ElmeTia - zzf_bia_GetReleatedOrdersNrS.sql",
                 "ElmeTia - zzf_bia_GetReleatedOrdersOrgNrS.sql",
                 "ElmeTia - GetReleatedOrdersDateS.sql",

@@ -147,46 +147,48 @@ namespace BIAnalysisCommon.View
             try
             {
                 Cl_CreateString lclCreateString = new Cl_CreateString();
-                SqlConnection serverConnection = new SqlConnection(lclCreateString.GetConnectionString());
-                SqlCommand command = serverConnection.CreateCommand();
-                command.CommandType = System.Data.CommandType.Text;
-                serverConnection.Open();
-
-                string assemblyLocation = Assembly.GetExecutingAssembly().CodeBase;
-                UriBuilder uri = new UriBuilder(assemblyLocation);
-                assemblyLocation = Uri.UnescapeDataString(uri.Path);
-
-                string[] scriptFiles = new string[] { "elmeTia - BIAnalysisS.sql", "elmeTia - GetReleatedDocuments_L2S.sql",
-                    "elmeTia - SalesS.sql", "elmeTia - WarehouseIssueS.sql", "elmeTia - WarehouseReceiveS.sql",
-                    "elmeTia - PurchasesS.sql", "elmeTia - AccountingS.sql", "ElmeTia - zzf_bia_GetReleatedOrdersNrS.sql", 
-                    "ElmeTia - zzf_bia_GetReleatedOrdersOrgNrS.sql", "ElmeTia - GetReleatedOrdersDateS.sql", 
-                    "elmeTia - ProductStockS.sql", "elmeTia - SalesOrdersS.sql"};
-                foreach (string scriptFile in scriptFiles)
-                {                    
-                    command.CommandText = DecryptFile(Path.Combine(Path.GetDirectoryName(assemblyLocation), scriptFile));                    
-                    command.ExecuteNonQuery();
-                }
-
-                //scrypty dla klientow
-                var fileName = Path.Combine(Path.GetDirectoryName(assemblyLocation), "ClientS.sql");
-                if (File.Exists(fileName))
+                using (SqlConnection serverConnection = new SqlConnection(lclCreateString.GetConnectionString()))
                 {
-                    var script = DecryptFile(fileName);
-                    command.CommandText = script;
-                    command.ExecuteNonQuery();
-                }
+                    SqlCommand command = serverConnection.CreateCommand();
+                    command.CommandType = System.Data.CommandType.Text;
+                    serverConnection.Open();
 
-                foreach (string sqlCommand in new Cl_InsERTScriptList().CommandList())
-                {
-                    if (sqlCommand.Contains("tb_psg_ProductSubgroup") || 
-                        sqlCommand.Contains("tb_cat_Supergroup") || sqlCommand.Contains("tb_dep_DepartmentData"))
-                    {
-                        SqlCommand lclCommand = serverConnection.CreateCommand();
-                        lclCommand.CommandType = System.Data.CommandType.Text;
-                        lclCommand.CommandText = sqlCommand;
-                        lclCommand.ExecuteNonQuery();
+                    string assemblyLocation = Assembly.GetExecutingAssembly().CodeBase;
+                    UriBuilder uri = new UriBuilder(assemblyLocation);
+                    assemblyLocation = Uri.UnescapeDataString(uri.Path);
+
+                    string[] scriptFiles = new string[] { "elmeTia - BIAnalysisS.sql", "elmeTia - GetReleatedDocuments_L2S.sql",
+                        "elmeTia - SalesS.sql", "elmeTia - WarehouseIssueS.sql", "elmeTia - WarehouseReceiveS.sql",
+                        "elmeTia - PurchasesS.sql", "elmeTia - AccountingS.sql", "ElmeTia - zzf_bia_GetReleatedOrdersNrS.sql", 
+                        "ElmeTia - zzf_bia_GetReleatedOrdersOrgNrS.sql", "ElmeTia - GetReleatedOrdersDateS.sql", 
+                        "elmeTia - ProductStockS.sql", "elmeTia - SalesOrdersS.sql"};
+                    foreach (string scriptFile in scriptFiles)
+                    {                    
+                        command.CommandText = DecryptFile(Path.Combine(Path.GetDirectoryName(assemblyLocation), scriptFile));                    
+                        command.ExecuteNonQuery();
                     }
-                }                
+
+                    //scrypty dla klientow
+                    var fileName = Path.Combine(Path.GetDirectoryName(assemblyLocation), "ClientS.sql");
+                    if (File.Exists(fileName))
+                    {
+                        var script = DecryptFile(fileName);
+                        command.CommandText = script;
+                        command.ExecuteNonQuery();
+                    }
+
+                    foreach (string sqlCommand in new Cl_InsERTScriptList().CommandList())
+                    {
+                        if (sqlCommand.Contains("tb_psg_ProductSubgroup") || 
+                            sqlCommand.Contains("tb_cat_Supergroup") || sqlCommand.Contains("tb_dep_DepartmentData"))
+                        {
+                            SqlCommand lclCommand = serverConnection.CreateCommand();
+                            lclCommand.CommandType = System.Data.CommandType.Text;
+                            lclCommand.CommandText = sqlCommand;
+                            lclCommand.ExecuteNonQuery();
+                        }
+                    }                
+                }
             }
             catch (Exception error)
             {
@@ -208,12 +210,11 @@ namespace BIAnalysisCommon.View
                 DES.Key = Key;
                 byte[] IV = Encoding.ASCII.GetBytes("IV_PLACE");
                 DES.IV = IV;                
-                CryptoStream cryptostream = new CryptoStream(new FileStream(vrpInputFile, FileMode.Open,FileAccess.Read), DES.CreateDecryptor(DES.Key, DES.IV),CryptoStreamMode.Read);
-                StreamReader reader = new StreamReader(cryptostream,System.Text.Encoding.GetEncoding(1250));
-                string text = reader.ReadToEnd();
-                cryptostream.Close();
-                reader.Close();
-                return text;
+                using (CryptoStream cryptostream = new CryptoStream(new FileStream(vrpInputFile, FileMode.Open,FileAccess.Read), DES.CreateDecryptor(DES.Key, DES.IV),CryptoStreamMode.Read))
+                using (StreamReader reader = new StreamReader(cryptostream,System.Text.Encoding.GetEncoding(1250)))
+                {
+                    return reader.ReadToEnd();
+                }
             }
             catch(Exception error)
             {

@@ -84,7 +84,7 @@ namespace DevExpress.XtraPrinting
     }
 
     /// <summary>A document of one page drawing the picture of a printable control.</summary>
-    public class PrintingSystem
+    public class PrintingSystem : Component
     {
         public PrintDocument Document { get; } = new PrintDocument();
         public Image Picture { get; internal set; }
@@ -124,9 +124,19 @@ namespace DevExpress.XtraPrinting
                 e.Graphics.DrawImage(Picture, lclBounds.X, lclBounds.Y, Picture.Width * lclScale, Picture.Height * lclScale);
             };
         }
+
+        protected override void Dispose(bool vrpDisposing)
+        {
+            if (vrpDisposing)
+            {
+                Document.Dispose();
+                Picture?.Dispose();
+            }
+            base.Dispose(vrpDisposing);
+        }
     }
 
-    public class PrintableComponentLink
+    public class PrintableComponentLink : Component
     {
         public PrintableComponentLink(PrintingSystem vrpPrintingSystem) { PrintingSystem = vrpPrintingSystem; }
         public PrintingSystem PrintingSystem { get; }

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Windows.Forms;
 using BIAnalysisCommon;
 using BIAnalysisCommon.Parameters;
@@ -55,7 +56,12 @@ namespace BIAnalysis.Tests
         [Fact]
         public void SavingAReportServerInstallsTheProceduresThere()
         {
+            SqlConnection.ClearAllPools();
+            int[] lclPorts = vrcDatabase.ConnectionPorts();
             SaveReportServer("127.0.0.1," + vrcDatabase.Port, "Subiekt_Raporty");
+            // the install's connections are closed: none stays open once the pool is cleared
+            SqlConnection.ClearAllPools();
+            Assert.Empty(vrcDatabase.ConnectionPorts().Except(lclPorts));
 
             Assert.Equal(DialogResult.OK, vrcForm.DialogResult);
             Assert.Equal("Subiekt_Raporty", Cl_ProgramParameters.DataBase);

@@ -1,7 +1,9 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
+using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Threading;
 using elmeTia.Utilities;
@@ -47,6 +49,15 @@ namespace BIAnalysis.Tests
         public string ConnectionString(string vrpDatabase)
         {
             return $"Data Source=127.0.0.1,{Port};Initial Catalog={vrpDatabase};User ID=sa;Password=demo;Pooling=false";
+        }
+
+        /// <summary>
+        /// The local ports of this process's connections to the stand-in.
+        /// </summary>
+        public int[] ConnectionPorts()
+        {
+            return IPGlobalProperties.GetIPGlobalProperties().GetActiveTcpConnections()
+                .Where(l => l.RemoteEndPoint.Port == Port && l.State == TcpState.Established).Select(l => l.LocalEndPoint.Port).ToArray();
         }
 
         private bool Listening()

@@ -40,9 +40,12 @@ namespace BIAnalysis.Tests
 
             var lclDatabases = lclManager.GetDatabases(lclManager.SystemTypes).ToList();
             var lclLicenses = lclManager.CheckSystemType("Subiekt_Demo", new Cl_LicenseProvider().GetLicenses()).ToList();
+            var lclScripts = new Cl_LicenseSubiekt().Scripts.ToList();
 
             Assert.Contains(lclDatabases, l => l.Name == "Subiekt_Demo" && l.SystemType == E_SystemType.Insubiekt_Dramevex);
             Assert.IsType<Cl_LicenseSubiekt>(Assert.Single(lclLicenses));
+            // the host installs each script of the licence once
+            Assert.Equal(lclScripts.Distinct(), lclScripts);
         }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Linq;
-using System.Net.NetworkInformation;
 using System.Reflection;
 using System.Windows.Forms;
 using BIAnalysisCommon;
@@ -104,15 +103,6 @@ namespace BIAnalysis.Tests
         }
 
         /// <summary>
-        /// The local ports of this process's connections to the stand-in.
-        /// </summary>
-        private int[] ConnectionPorts()
-        {
-            return IPGlobalProperties.GetIPGlobalProperties().GetActiveTcpConnections()
-                .Where(l => l.RemoteEndPoint.Port == vrcDatabase.Port && l.State == TcpState.Established).Select(l => l.LocalEndPoint.Port).ToArray();
-        }
-
-        /// <summary>
         /// Sets the report server's parameters to a database of the stand-in (SQL login), or back to none.
         /// </summary>
         private void UseReportDatabase(string vrpDatabase)
@@ -148,15 +138,15 @@ namespace BIAnalysis.Tests
                 SqlConnection.ClearAllPools();
                 Cl_Panels.Load(vrpPanel, lclFrom, lclTo);
                 Assert.Contains(lclPivot.Cells, l => !l.IsTotal);
-                int[] lclPorts = ConnectionPorts();
+                int[] lclPorts = vrcDatabase.ConnectionPorts();
                 Cl_Panels.Load(vrpPanel, lclFrom, lclTo);
-                Assert.Single(ConnectionPorts().Except(lclPorts));
+                Assert.Single(vrcDatabase.ConnectionPorts().Except(lclPorts));
 
                 SqlConnection.ClearAllPools();
-                lclPorts = ConnectionPorts();
+                lclPorts = vrcDatabase.ConnectionPorts();
                 lclLoad.Invoke(lclPresenter, new object[] { lclFrom, lclTo });
                 SqlConnection.ClearAllPools();
-                Assert.Empty(ConnectionPorts().Except(lclPorts));
+                Assert.Empty(vrcDatabase.ConnectionPorts().Except(lclPorts));
             }
             finally
             {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
@@ -9,9 +10,11 @@ using BIAnalysisCommon.Controls.View;
 using BIAnalysisCommon.Presenter;
 using BIAnalysisCommon.View;
 using BIAnalysisSales.View;
+using DevExpress.XtraBars;
 using DevExpress.XtraCharts;
 using DevExpress.XtraGrid;
 using DevExpress.XtraPivotGrid;
+using DevExpress.XtraPrinting.Preview;
 using Xunit;
 
 namespace BIAnalysis.Tests
@@ -91,6 +94,36 @@ namespace BIAnalysis.Tests
             Series lclMargin = Cl_Panels.Member<ChartControl>(lclPanel, "chcChart").Series.Single(l => l.Name == "2026 | Marża");
             Assert.Equal("{V:P2}", lclMargin.Label.TextPattern);
             Assert.Equal(2, lclMargin.Points.Count);
+            Cl_Panels.Close(lclPanel);
+        }
+
+        [Fact]
+        public void PrintingTheChartPreviewsItsPictureAndReleasesThePreview()
+        {
+            var lclPanel = Cl_Panels.Open(new UC_Sales());
+            Cl_Panels.Load(lclPanel, new DateTime(2026, 1, 1), new DateTime(2026, 12, 31));
+            PrintPreviewRibbonFormEx lclPreview = null;
+            Size lclPictureSize = Size.Empty;
+            EventHandler lclCloseThePreview = (s, e) =>
+            {
+                PrintPreviewRibbonFormEx lclShown = Application.OpenForms.OfType<PrintPreviewRibbonFormEx>().FirstOrDefault(l => l.Visible);
+                if (lclShown == null) return;
+                lclPreview = lclShown;
+                lclPictureSize = lclShown.PrintingSystem.Picture.Size;
+                lclShown.Close();
+            };
+            Application.Idle += lclCloseThePreview;
+            try
+            {
+                Cl_Panels.Member<BarButtonItem>(lclPanel, "ttbPrintChart").PerformClick();
+            }
+            finally
+            {
+                Application.Idle -= lclCloseThePreview;
+            }
+
+            Assert.Equal(Cl_Panels.Member<ChartControl>(lclPanel, "chcChart").Size, lclPictureSize);
+            Assert.True(lclPreview.IsDisposed);
             Cl_Panels.Close(lclPanel);
         }
 
