@@ -268,15 +268,7 @@ namespace BiAnalysisWarehouseReceive.View
             {
                 vrlDocumentType.Add(Convert.ToInt32(chkvalue));
             }
-            try
-            {
-                WarehouseReceiveDataSource = WarehouseReceiveDataSource.Where(ss => vrlDocumentType.Contains(ss.DocumentTypeValue)).ToList();
-
-            }
-            catch
-            {
-
-            }
+            WarehouseReceiveDataSource = WarehouseReceiveDataSource.Where(ss => vrlDocumentType.Contains(ss.DocumentTypeValue)).ToList();
         }
         /// <summary>
         /// Walidacja formularza zestawienia
