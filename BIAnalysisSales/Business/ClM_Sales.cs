@@ -53,16 +53,9 @@ namespace BIAnalysisSales.Business
         {
             using (SqlConnection objConnection = new SqlConnection(vrpConnectionString))
             {
-                try
-                {
-                    objConnection.Open();
+                objConnection.Open();
 
-                    return sp_bia_Sales(objConnection, vrpDateFrom, vrpDateTo, vrpUseSubgroupDescription, vrpUserId, vrpShowRelatedInfo);
-                }
-                catch (SqlException)
-                {
-                    return null;
-                }
+                return sp_bia_Sales(objConnection, vrpDateFrom, vrpDateTo, vrpUseSubgroupDescription, vrpUserId, vrpShowRelatedInfo);
             }
         }
 
