@@ -34,17 +34,8 @@ namespace BIAnalysisPurchases.Business
         {
             using (SqlConnection lcConnection = new SqlConnection(vrpConnectionString))
             {
-                try
-                {
-                    lcConnection.Open();
-                    return ClM_Purchases.sp_bia_Purchases(lcConnection, vrpDateFrom, vrpDateTo, vrpUseSubgroupDescription, vrpUserId);
-
-
-                }
-                catch(SqlException)
-                {
-                    return null;
-                }
+                lcConnection.Open();
+                return ClM_Purchases.sp_bia_Purchases(lcConnection, vrpDateFrom, vrpDateTo, vrpUseSubgroupDescription, vrpUserId);
             }
         }
 
