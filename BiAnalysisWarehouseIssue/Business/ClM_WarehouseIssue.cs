@@ -56,16 +56,9 @@ namespace BiAnalysisWarehouseIssue.Business
         {
             using (SqlConnection rlConnection = new SqlConnection(vrpConnectionString))
             {
-                try
-                {
-                    rlConnection.Open();
-                    return LoadWarehouseIssue(rlConnection, vrpDateFrom, vrpDateTo, vrpUseBasicUnitOfMeasure,
-                        vrpUseSubgroupDescription, vrpUserId);
-                }
-                catch (Exception)
-                {
-                    return null;
-                }
+                rlConnection.Open();
+                return LoadWarehouseIssue(rlConnection, vrpDateFrom, vrpDateTo, vrpUseBasicUnitOfMeasure,
+                    vrpUseSubgroupDescription, vrpUserId);
             }
         }
 

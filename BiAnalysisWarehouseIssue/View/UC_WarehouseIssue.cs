@@ -314,13 +314,7 @@ namespace BiAnalysisWarehouseIssue.View
                 vrlDocumentType.Add(Convert.ToInt32(vrlCheckedValue));
             }
 
-            try
-            {
-                WarehouseIssueDataSource = WarehouseIssueDataSource.Where(l => vrlDocumentType.Contains(l.DocumentType)).ToList();
-            }
-            catch (Exception)
-            {
-            }
+            WarehouseIssueDataSource = WarehouseIssueDataSource.Where(l => vrlDocumentType.Contains(l.DocumentType)).ToList();
         }
 
         #region Metoda ValidateForm()
