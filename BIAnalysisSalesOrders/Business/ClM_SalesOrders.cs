@@ -27,15 +27,10 @@ namespace BIAnalysisSalesOrders.Business
             bool vrpUseSubgroupDescription, int vrpUserId)
         {
             using (SqlConnection lclConnection = new SqlConnection(vrpConnectionString))
-                try
-                {
-                    lclConnection.Open();
-                    return sp_bia_SalesOrders(lclConnection, vrpDateFrom, vrpDateTo, vrpUseSubgroupDescription, vrpUserId);
-                }
-                catch (SqlException)
-                {
-                    return null;
-                }
+            {
+                lclConnection.Open();
+                return sp_bia_SalesOrders(lclConnection, vrpDateFrom, vrpDateTo, vrpUseSubgroupDescription, vrpUserId);
+            }
         }
 
         public static List<ClE_SalesOrder> sp_bia_SalesOrders(SqlConnection vrpConnection, DateTime vrpDateFrom, DateTime vrpDateTo,
