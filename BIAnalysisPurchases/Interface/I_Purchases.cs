@@ -1,9 +1,10 @@
+using BIAnalysisCommon.Interface;
 using System.Collections.Generic;
 using BIAnalysisPurchases.Entity;
 
 namespace BIAnalysisPurchases.Interface
 {
-    public interface I_Purchases
+    public interface I_Purchases : I_PivotChartAnalysis
     {
         #region Properties Region
 

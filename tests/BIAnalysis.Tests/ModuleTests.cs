@@ -14,6 +14,7 @@ using BiAnalysisWarehouseReceive.View;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraPivotGrid;
+using elmeTia.Controls.FormManager.Interface;
 using elmeTia.Controls.PeriodEdit.View;
 using elmeTia.Utilities;
 using Xunit;
@@ -201,6 +202,22 @@ namespace BIAnalysis.Tests
             // on each document the discounts' sum over the quantities': 30 / 2 and 80 / 4, then their average
             Assert.Equal(17.5m, DiscountOfOneProductOnTwoDocuments(lclPanel, 1));
             AssertTheReportServerIsLoadedFromAndReleased(lclPanel);
+            Cl_Panels.Close(lclPanel);
+        }
+
+        /// <summary>
+        /// The host's "Odśwież": the panel loads again for the period that its editor now holds.
+        /// </summary>
+        [Fact]
+        public void PurchasesRefreshLoadsThePeriodOfTheEditorAgain()
+        {
+            var lclPanel = Cl_Panels.Open(new UC_Purchases());
+            Cl_Panels.Load(lclPanel, new DateTime(2026, 2, 1), new DateTime(2026, 12, 31));
+            Cl_Panels.Member<Cl_PeriodEdit>(lclPanel, "frdatPeriod").SelectedDateFrom = new DateTime(2026, 1, 1);
+
+            ((I_Panel)lclPanel).RefreshPanel();
+
+            Assert.Equal(new[] { 1250m, 2375m, 1600m, 1440m }, lclPanel.DataSourcePurchases.Select(l => l.NetValue).ToArray());
             Cl_Panels.Close(lclPanel);
         }
 
